@@ -1,0 +1,29 @@
+using SyraRia.Common;
+using SyraRia.Common.Resources;
+using SyraRia.Data.Contracts.Api;
+using SyraRia.Data.Model;
+using SyraRia.Domain.Entities;
+using SyraRia.Domain.Entities.Api;
+
+namespace SyraRia.Data.Repositories.Api
+{
+    /// <summary>
+    /// Repositório para acesso a servicios de API
+    /// </summary>
+    public class ApiServicioRepository : Repository<ApiServicio>, IApiServicioRepository
+    {
+        /// <summary>
+        /// Construtor
+        /// </summary>
+        public ApiServicioRepository() : base(new Modelo()) { }
+
+        /// <summary>
+        /// EF
+        /// </summary>
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using SyraRia.Domain.Entities;
+
+namespace SyraRia.Applications.DTO
+{
+    public class ApiKeyReadDTO
+    {
+    }
+}
