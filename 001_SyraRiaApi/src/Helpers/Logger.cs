@@ -4,7 +4,6 @@ using Unity.Lifetime;
 using SyraRia.Common.Extensions;
 using SyraRia.Common.Helpers;
 using SyraRia.Common.Resources;
-using SyraRia.Domain.Exceptions;
 using System;
 using System.Net;
 using System.Net.Http;

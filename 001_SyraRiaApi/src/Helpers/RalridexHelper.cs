@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
-using System.Security.Cryptography;
+using SyraRia.Common.Extensions;
 
 
 namespace SyraRia.Api.Helpers
@@ -12,7 +12,6 @@ namespace SyraRia.Api.Helpers
     /// </summary>
     public static class RalridexHelper
     {
-        private static readonly RandomNumberGenerator random = RandomNumberGenerator.Create();
         /// <summary>
         /// Gets a Version of the Assembly
         /// </summary>
@@ -31,29 +30,7 @@ namespace SyraRia.Api.Helpers
         /// <returns>Token Generado</returns>
         public static string RandomString(int length)
         {
-            const string chars = "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
-            return new string(
-                Enumerable.Repeat(chars, length)
-                    .Select(s => s[NextIndex(s.Length)])
-                    .ToArray());
-        }
-
-        /// <summary>
-        /// Obtener un índice aleatorio seguro menor que el valor indicado
-        /// </summary>
-        /// <param name="maxValue">Límite exclusivo</param>
-        /// <returns>Índice generado</returns>
-        private static int NextIndex(int maxValue)
-        {
-            var buffer = new byte[4];
-            var limit = uint.MaxValue - (uint.MaxValue % (uint)maxValue);
-            uint value;
-            do
-            {
-                random.GetBytes(buffer);
-                value = BitConverter.ToUInt32(buffer, 0);
-            } while (value >= limit);
-            return (int)(value % (uint)maxValue);
+            return StringExtension.RandomString(length);
         }
 
         /// <summary>

@@ -21,10 +21,10 @@ namespace SyraRia.Api.Helpers
         /// <summary>
         /// Metodo de para validar ciertos datos de entrada de la WebApi
         /// </summary>
-        /// <param name="implementation"> Claves de configuración </param>
-        public ValidateRalridexKeyRequestAttribute(string implementation)
+        /// <param name="nombreClaveServicio"> Claves de configuración </param>
+        public ValidateRalridexKeyRequestAttribute(string nombreClaveServicio)
         {
-            _implementation = implementation;
+            _implementation = nombreClaveServicio;
 
         }
         /// <summary>

@@ -6,6 +6,7 @@ using SyraRia.Data.Oracle;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Threading.Tasks;
 
 namespace SyraRia.Data.Repositories
 {
@@ -669,6 +670,80 @@ namespace SyraRia.Data.Repositories
         public bool Delete<T>(T entity, int operacion, string appKeySetting = "SE_DELETE_TABLA_SISTEMA")
         {
             return false;
+        }
+
+        public bool DeleteWhere<T, W>(T entity, W conditions, int operacion)
+        {
+            return DeleteWhere(entity, conditions, operacion, "SE_DELETE_TABLA_SISTEMA");
+        }
+
+        /// <summary>
+        /// Igual que Delete, enviando además las condiciones; true solo con código 200.
+        /// </summary>
+        public bool DeleteWhere<T, W>(T entity, W conditions, int operacion, string appKeySetting = "SE_DELETE_TABLA_SISTEMA")
+        {
+            var setting = string.IsNullOrEmpty(appKeySetting) ? "SE_DELETE_TABLA_SISTEMA" : appKeySetting;
+
+            TraceInfo(string.Format("{0}({1})", setting, operacion) + RalridexMessages.TraceInicioEjecucion);
+
+            var amsKey = AppSettingsHelper.GetValueFromKey(setting);
+
+            if (string.IsNullOrEmpty(amsKey))
+                return false;
+
+            try
+            {
+                var sqlInformation = EntityHelper.ToJson(entity, "dd-MM-yyyy HH:mm:ss");
+                var sqlCondition = EntityHelper.ToJson(conditions, "dd-MM-yyyy HH:mm:ss");
+
+                SqlStoreProcedure sqlSP = new SqlStoreProcedure(amsKey);
+
+                SqlParameterCollection parameters = new SqlParameterCollection
+                {
+					// INPUT
+					{ "FLAG_OPERACION", operacion , 10, ParameterDirection.Input},
+					{ "INFORMATION", sqlInformation, sqlInformation.Length, ParameterDirection.Input, true },
+                    { "CONDITIONS", sqlCondition, sqlCondition.Length, ParameterDirection.Input, true }
+                };
+
+                // OUTPUT
+                parameters.AddInOutput("ODATOS");
+                parameters.AddOutput("P_V_ERROR_CODIGO", 200, 100);
+                parameters.AddOutput("P_V_ERROR_GLOSA", "-", 300);
+
+                sqlSP.Parameters = parameters;
+
+                var objectEntity = OracleHelper.ExecuteStoredProcedure<DeleteFlagSp>(DataSource, sqlSP, true);
+
+                return objectEntity != null && objectEntity.StatusDelete.Equals(200);
+            }
+            catch (Exception ex)
+            {
+                TraceError(string.Format("{0}({1})", setting, operacion) + RalridexMessages.ProblemaEjecucion, ex);
+                return false;
+            }
+            finally
+            {
+                TraceInfo(string.Format("{0}({1})", setting, operacion) + RalridexMessages.TraceFinEjecucion);
+                Flush();
+            }
+        }
+        #endregion
+
+        #region ASINCRONOS
+        public Task<IEnumerable<T>> GetAllAsync<T>(int operacion)
+        {
+            return Task.Run(() => GetAll<T>(operacion));
+        }
+
+        public Task<IEnumerable<T>> GetWhereAsync<T, W>(int operacion, W conditions)
+        {
+            return Task.Run(() => GetWhere<T, W>(operacion, conditions));
+        }
+
+        public Task<T> GetOneWhereAsync<T, W>(int operacion, W conditions)
+        {
+            return Task.Run(() => GetOneWhere<T, W>(operacion, conditions));
         }
         #endregion
     }

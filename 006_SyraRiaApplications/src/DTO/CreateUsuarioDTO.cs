@@ -1,4 +1,3 @@
-using SyraRia.Common.Constants;
 
 namespace SyraRia.Applications.DTO
 {
