@@ -29,6 +29,7 @@ namespace SyraRia.Api
                         c.IncludeXmlComments($"{AppDomain.CurrentDomain.BaseDirectory}\\App_Data\\Documentation.xml");
                         c.OperationFilter<ExamplesOperationFilter>();
                         c.OperationFilter<SwaggerExtensions.ApplySwaggerImplementationNotesFilterAttributes>();
+                        c.OperationFilter<SwaggerExtensions.MarkSecuredMethodsOperationFilter>();
 
                     })
                     .EnableSwaggerUi(c =>

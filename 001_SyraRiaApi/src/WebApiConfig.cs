@@ -48,6 +48,7 @@ namespace SyraRia.Api
             // Web API routes
             config.MapHttpAttributeRoutes();
             config.MessageHandlers.Add(new TokenValidationHandler());
+            config.Filters.Add(new Logger());
 
             /* Este es necesario para el correcto funcionamiento del swagger UI*/
             config.Routes.MapHttpRoute(

@@ -15,7 +15,9 @@ namespace SyraRia.Api.Core
         /// </summary>
         protected void Application_Start()
         {
+            UnityWebApiActivator.Start();
             GlobalConfiguration.Configure(WebApiConfig.Register);
+            SwaggerConfig.Register();
             RouteConfig.RegisterRoutes(RouteTable.Routes);
         }
 

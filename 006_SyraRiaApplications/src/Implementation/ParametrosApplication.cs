@@ -925,7 +925,7 @@ namespace SyraRia.Applications.Implementation
                 var client = new SendGridClient("SENDGRID_API_KEY");
 
                 var body = string.Empty;
-                body = inputVerify.Replace("{{name}}", nombre).Replace("{{id_ticket}", idTicket);
+                body = inputVerify.Replace("{{name}}", nombre).Replace("{{id_ticket}}", idTicket);
 
                 var msg = MailHelper.CreateSingleEmail(
                     new EmailAddress("avisos@mail.example", "SyraRia"),

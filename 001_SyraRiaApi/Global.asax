@@ -1,0 +1,1 @@
+<%@ Application Language="C#" Inherits="SyraRia.Api.Core.WebApiApplication" %>
