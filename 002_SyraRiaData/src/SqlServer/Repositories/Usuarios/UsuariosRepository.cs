@@ -16,8 +16,8 @@ namespace SyraRia.Data.SqlServer.Repositories.Usuarios
     public class UsuariosRepository : SqlServerRepository, IUsuariosRepository
     {
         /// <summary>
-        /// Add, reads and the role list go through the relational model, while both Update methods
-        /// use the individual model.
+        /// Add, reads, the role list and the role Update go through the relational model, while the
+        /// user Update uses the individual model.
         /// </summary>
         private readonly ModeloUsuariosRelational _modeloUsuariosRelational;
         private readonly ModeloUsuariosIndividual _modeloUsuariosIndividual;
@@ -179,7 +179,7 @@ namespace SyraRia.Data.SqlServer.Repositories.Usuarios
             try
             {
                 TraceInfo("Repositories Update Rol Usuario" + RalridexMessages.TraceInicioEjecucion);
-                var repository = new Repository<ITblAdmUsuariosRol>(_modeloUsuariosIndividual);
+                var repository = new Repository<ITblAdmUsuariosRol>(_modeloUsuariosRelational);
                 repository.Update(entity);
                 repository.Commit();
                 return entity;
