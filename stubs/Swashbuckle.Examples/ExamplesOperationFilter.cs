@@ -6,6 +6,7 @@ namespace Swashbuckle.Examples
 {
     public class ExamplesOperationFilter : IOperationFilter
     {
+        // No-op: nothing in the code supplies request/response examples.
         public void Apply(Operation operation, SchemaRegistry schemaRegistry, ApiDescription apiDescription)
         {
         }

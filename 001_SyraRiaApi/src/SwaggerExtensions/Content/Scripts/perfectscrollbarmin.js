@@ -1,0 +1,1 @@
+// perfect-scrollbar (marcador): la página usa las barras de desplazamiento del navegador.
