@@ -5,7 +5,7 @@
 # The socket, pid and log files sit beside DB_DIR: $DB_DIR.sock, $DB_DIR.pid, $DB_DIR.log.
 ROOT="${ROOT:-$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)}"
 DB_PORT="${DB_PORT:-13306}"
-DB_DIR="${DB_DIR:-$ROOT/.run/mariadb}"
+DB_DIR="${DB_DIR:-${RUN:-$ROOT/.run}/mariadb}"
 
 # Starts the server (unless the one started before still runs), waits until it answers, then
 # creates the database SyraRia anew from 002_SyraRiaData/Database/SyraRia.sql.

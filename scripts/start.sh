@@ -9,7 +9,7 @@ HTTP_PORT=${HTTP_PORT:-18080}
 FCGI_PORT=${FCGI_PORT:-19000}
 mkdir -p "$RUN/tmp" "$RUN/nginx/tmp"
 
-source "${DB_SH:-$ROOT/scripts/db.sh}"
+source "$ROOT/scripts/db.sh"
 db_start
 
 [ -f "$SITE/bin/SyraRia.Api.dll" ] || dotnet build "$ROOT/SyraRia.slnx" -v q -nologo

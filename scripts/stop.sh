@@ -8,5 +8,5 @@ for pidfile in "$RUN/nginx/nginx.pid" "$RUN/fastcgi.pid"; do
         rm -f "$pidfile"
     fi
 done
-source "${DB_SH:-$ROOT/scripts/db.sh}"
+source "$ROOT/scripts/db.sh"
 db_stop

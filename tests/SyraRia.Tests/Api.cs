@@ -4,6 +4,7 @@ using System.Net.Http;
 using System.Security.Cryptography;
 using System.Text;
 using Newtonsoft.Json;
+using MySqlConnector;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -27,6 +28,22 @@ namespace SyraRia.Tests
             Client.PostAsync(path, new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json")).Result;
 
         public static JToken Json(HttpResponseMessage response) => JToken.Parse(response.Content.ReadAsStringAsync().Result);
+
+        /// <summary>
+        /// Ejecuta SQL con parámetros (@p0, @p1, …) en la base de la API iniciada y devuelve el primer valor.
+        /// </summary>
+        public static object Sql(string sql, params object[] valores)
+        {
+            var puerto = Environment.GetEnvironmentVariable("DB_PORT") ?? "13306";
+            using (var conexion = new MySqlConnection($"Server=127.0.0.1;Port={puerto};Database=SyraRia;User ID=root;Password="))
+            using (var comando = new MySqlCommand(sql, conexion))
+            {
+                for (var i = 0; i < valores.Length; i++)
+                    comando.Parameters.AddWithValue("@p" + i, valores[i]);
+                conexion.Open();
+                return comando.ExecuteScalar();
+            }
+        }
 
         /// <summary>
         /// Cifra como lo hace un cliente: AES con la clave y el IV configurados, en Base64.
