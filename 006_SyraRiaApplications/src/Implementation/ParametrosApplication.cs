@@ -343,7 +343,7 @@ namespace SyraRia.Applications.Implementation
                     StatusCode = (int)HttpStatusCode.OK,
                     StatusDescription = HttpStatusCode.OK.ToString()
                 },
-                Data = new List<DocumentoFullReadDto>()
+                Data = null
             };
 
             try

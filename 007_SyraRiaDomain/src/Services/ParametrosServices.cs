@@ -402,10 +402,9 @@ namespace SyraRia.Domain.Services
                 var infoUsu = _usuariosRepository.GetUsuarios().Where(x => x.UsuId == id.ToInt32()).FirstOrDefault();
 
                 // Paso 2: Obtener los tickets en relacion del usu Rut
-                var response = _parametrosRepository.GetTickets().Where(x => x.UserAsignadoRut == infoUsu.UsuRut);
+                var response = _parametrosRepository.GetTickets().Where(x => x.UserAsignadoRut == infoUsu.UsuRut).ToList();
 
-                // Only the user lookup runs here; the Rut comparison on the tickets runs when the
-                // caller enumerates the result.
+                // ToList runs the Rut comparison here, so an unknown user is caught below and gives null.
                 return response;
             }
             catch (Exception ex)
@@ -563,10 +562,9 @@ namespace SyraRia.Domain.Services
                 var infoUsu = _usuariosRepository.GetUsuarioByRut(rut);
 
                 // Paso 2: Obtener tickets por ID de usuario que Crea el Ticket
-                var response = _parametrosRepository.GetTickets().Where(x => x.UserCreaId == infoUsu.UsuId);
+                var response = _parametrosRepository.GetTickets().Where(x => x.UserCreaId == infoUsu.UsuId).ToList();
 
-                // The UserCreaId comparison runs when the caller enumerates the result, after this
-                // method's finally block has run.
+                // ToList runs the UserCreaId comparison here, so an unknown rut is caught below and gives null.
                 return response;
             }
             catch (Exception ex)
@@ -625,7 +623,7 @@ namespace SyraRia.Domain.Services
                 var infoUsu = _usuariosRepository.GetUsuarioByRut(rut);
 
                 // Paso 2: Obtener tickets asignados al Rut del usuario
-                var response = _parametrosRepository.GetTickets().Where(x => x.UserAsignadoRut == infoUsu.UsuRut);
+                var response = _parametrosRepository.GetTickets().Where(x => x.UserAsignadoRut == infoUsu.UsuRut).ToList();
 
                 return response;
             }
