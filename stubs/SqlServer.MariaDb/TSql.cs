@@ -23,11 +23,8 @@ namespace SqlServer.MariaDb
             // the new identity: two statements.
             sql = Regex.Replace(sql, @"^(INSERT .*?)\nSELECT ", "$1;\nSELECT ", RegexOptions.Singleline);
             sql = sql.Replace("@@ROWCOUNT", "ROW_COUNT()").Replace("scope_identity()", "LAST_INSERT_ID()");
-            sql = Regex.Replace(sql, @"^DELETE \[", "DELETE FROM [");
 
             sql = sql.Replace(" AS nvarchar(max))", " AS CHAR)");
-            sql = sql.Replace("SysDateTime()", "NOW(6)");
-            sql = sql.Replace("LEN(", "CHAR_LENGTH(");
 
             // "SELECT TOP (n) ..." becomes "SELECT ... LIMIT n", the LIMIT at the end of the same
             // query or subquery: before the parenthesis that closes it, or at the end.
