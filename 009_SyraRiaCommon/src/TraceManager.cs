@@ -5,7 +5,7 @@ using System.Text;
 namespace SyraRia.Common
 {
     /// <summary>
-    /// Traza de la aplicación: cada mensaje va a la consola y a un archivo de log
+    /// Traza de la aplicación: cada mensaje va a un archivo de log
     /// (App_Data\Logs\SyraRia.log bajo el directorio base), que se escribe al llamar Flush.
     /// </summary>
     public sealed class TraceManager
@@ -25,21 +25,33 @@ namespace SyraRia.Common
         /// </summary>
         public static TraceManager Instance => instance.Value;
 
+        /// <summary>
+        /// Registra un mensaje de depuración
+        /// </summary>
         public void TraceDebug(string message)
         {
             Escribir("DEBUG", message);
         }
 
+        /// <summary>
+        /// Registra un mensaje informativo
+        /// </summary>
         public void TraceInfo(string message)
         {
             Escribir("INFO", message);
         }
 
+        /// <summary>
+        /// Registra un error con su excepción
+        /// </summary>
         public void TraceError(string message, Exception exception)
         {
             Escribir("ERROR", $"{message} {exception}");
         }
 
+        /// <summary>
+        /// Registra un error con su detalle
+        /// </summary>
         public void TraceError(string message, string detail)
         {
             Escribir("ERROR", $"{message} {detail}");
@@ -74,7 +86,6 @@ namespace SyraRia.Common
         private void Escribir(string nivel, string message)
         {
             var linea = $"{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff} [{nivel}] {message}";
-            Console.WriteLine(linea);
             lock (bloqueo)
             {
                 pendiente.AppendLine(linea);

@@ -189,7 +189,6 @@ namespace Swashbuckle.Application
         {
             switch (Path.GetExtension(resourceName).ToLowerInvariant())
             {
-                case ".html": return "text/html";
                 case ".css": return "text/css";
                 case ".js": return "application/javascript";
                 case ".png": return "image/png";

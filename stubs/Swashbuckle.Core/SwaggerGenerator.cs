@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Net.Http;
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -24,7 +23,6 @@ namespace Swashbuckle.Swagger
             var summaries = ReadSummaries(docs.XmlCommentsPaths);
             var schemaRegistry = new SchemaRegistry();
             var paths = new JObject();
-            var securitySchemes = new HashSet<string>();
 
             foreach (var api in httpConfig.Services.GetApiExplorer().ApiDescriptions.OrderBy(a => a.RelativePath, StringComparer.Ordinal))
             {
@@ -48,12 +46,7 @@ namespace Swashbuckle.Swagger
                     responses = new Dictionary<string, Response>()
                 };
                 foreach (var attribute in api.GetControllerAndActionAttributes<SwaggerResponseAttribute>())
-                    operation.responses[attribute.StatusCode.ToString()] = new Response
-                    {
-                        description = attribute.Description ?? ((HttpStatusCode)attribute.StatusCode).ToString()
-                    };
-                if (operation.responses.Count == 0)
-                    operation.responses["200"] = new Response { description = "OK" };
+                    operation.responses[attribute.StatusCode.ToString()] = new Response { description = attribute.Description };
 
                 foreach (var filter in docs.OperationFilters)
                     filter.Apply(operation, schemaRegistry, api);
@@ -63,22 +56,19 @@ namespace Swashbuckle.Swagger
                 if (operation.summary != null) json["summary"] = operation.summary;
                 if (operation.description != null) json["description"] = operation.description;
                 json["operationId"] = operation.operationId;
-                var parameters = new JArray(api.ParameterDescriptions.Select(p => Parameter(p, path)).Where(p => p != null));
+                var parameters = new JArray(api.ParameterDescriptions.Select(Parameter).Where(p => p != null));
                 if (parameters.Count > 0) json["parameters"] = parameters;
                 json["responses"] = new JObject(operation.responses.OrderBy(r => r.Key, StringComparer.Ordinal)
-                    .Select(r => new JProperty(r.Key, new JObject { ["description"] = r.Value?.description ?? "" })));
+                    .Select(r => new JProperty(r.Key, new JObject { ["description"] = r.Value.description })));
                 if (operation.security != null)
-                {
                     json["security"] = new JArray(operation.security.Select(requirement =>
-                        new JObject(requirement.Select(s => new JProperty(s.Key, new JArray(s.Value ?? Enumerable.Empty<string>()))))));
-                    securitySchemes.UnionWith(operation.security.SelectMany(requirement => requirement.Keys));
-                }
+                        new JObject(requirement.Select(s => new JProperty(s.Key, new JArray(s.Value))))));
                 pathItem[verb] = json;
             }
 
             var info = new JObject { ["version"] = docs.Info.Version, ["title"] = docs.Info.Title };
             if (docs.Info.DescriptionText != null) info["description"] = docs.Info.DescriptionText;
-            var document = new JObject
+            return new JObject
             {
                 ["swagger"] = "2.0",
                 ["info"] = info,
@@ -87,34 +77,17 @@ namespace Swashbuckle.Swagger
                 ["schemes"] = new JArray(request.RequestUri.Scheme),
                 ["paths"] = paths
             };
-            // A security requirement must name a defined scheme: each one named is taken as an API key header of that name.
-            if (securitySchemes.Count > 0)
-                document["securityDefinitions"] = new JObject(securitySchemes.Select(s =>
-                    new JProperty(s, new JObject { ["type"] = "apiKey", ["name"] = s, ["in"] = "header" })));
-            return document;
         }
 
-        private static JObject Parameter(ApiParameterDescription parameter, string path)
+        private static JObject Parameter(ApiParameterDescription parameter)
         {
-            var optional = parameter.ParameterDescriptor?.IsOptional ?? false;
-            switch (parameter.Source)
+            if (parameter.Source != ApiParameterSource.FromBody)
+                return null;
+            return new JObject
             {
-                case ApiParameterSource.FromBody:
-                    return new JObject
-                    {
-                        ["name"] = parameter.Name, ["in"] = "body", ["required"] = !optional,
-                        ["schema"] = new JObject { ["type"] = "object" }
-                    };
-                case ApiParameterSource.FromUri:
-                    var inPath = path.Contains("{" + parameter.Name + "}");
-                    return new JObject
-                    {
-                        ["name"] = parameter.Name, ["in"] = inPath ? "path" : "query", ["required"] = inPath || !optional,
-                        ["type"] = "string"
-                    };
-                default:
-                    return null;
-            }
+                ["name"] = parameter.Name, ["in"] = "body", ["required"] = !parameter.ParameterDescriptor.IsOptional,
+                ["schema"] = new JObject { ["type"] = "object" }
+            };
         }
 
         // <member name="M:..."> -> its <summary>, whitespace collapsed.

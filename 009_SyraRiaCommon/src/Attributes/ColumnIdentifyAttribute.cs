@@ -8,11 +8,17 @@ namespace SyraRia.Common.Attributes
     [AttributeUsage(AttributeTargets.Property)]
     public class ColumnIdentifyAttribute : Attribute
     {
+        /// <summary>
+        /// Asocia la propiedad a la columna o parámetro indicado
+        /// </summary>
         public ColumnIdentifyAttribute(string name)
         {
             Name = name;
         }
 
+        /// <summary>
+        /// Nombre de la columna o parámetro
+        /// </summary>
         public string Name { get; }
 
         /// <summary>

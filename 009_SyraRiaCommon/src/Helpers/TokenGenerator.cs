@@ -28,7 +28,7 @@ namespace SyraRia.Common.Helpers
             var signingCredentials = new SigningCredentials(securityKey, SecurityAlgorithms.HmacSha256Signature);
 
             var claims = new List<Claim> { new Claim(ClaimTypes.Name, username) };
-            claims.AddRange((services ?? new List<string>()).Select(s => new Claim("service", s)));
+            claims.AddRange(services.Select(s => new Claim("service", s)));
 
             var tokenHandler = new JwtSecurityTokenHandler();
             var jwtSecurityToken = tokenHandler.CreateJwtSecurityToken(
