@@ -10,7 +10,7 @@ namespace SyraRia.Tests
     /// </summary>
     public class AccesoTests
     {
-        private static void CrearUsuarioApi(string nombre, string llave, string accion)
+        internal static void CrearUsuarioApi(string nombre, string llave, string accion)
         {
             var usuarioId = Convert.ToInt64(Api.Sql("INSERT INTO ApiUsuario (Nombre, KeyAccess, RenovacionToken, Activo, FechaCreacion) VALUES (@p0, @p1, 1, 1, NOW()); SELECT LAST_INSERT_ID();", nombre, llave));
             var servicioId = Convert.ToInt64(Api.Sql("INSERT INTO ApiServicio (Nombre, Controller, Accion, Verbo, Activo, FechaCreacion) VALUES (@p0, 'Parametros', @p0, 'GET', 1, NOW()); SELECT LAST_INSERT_ID();", accion));

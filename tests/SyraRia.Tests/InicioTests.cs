@@ -1,5 +1,6 @@
 using System.Net;
 using System.Net.Http;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace SyraRia.Tests
@@ -25,14 +26,30 @@ namespace SyraRia.Tests
             Assert.Equal("", response.Content.ReadAsStringAsync().Result);
         }
 
-        [Fact]
-        public void JwtInvalido_Recibe401ConRespuestaDelHandler()
+        private static JToken Rechazado(string token)
         {
             var request = new HttpRequestMessage(HttpMethod.Get, "api/Parametros/ObtenerListadoTickets");
-            request.Headers.TryAddWithoutValidation("Authorization", "Bearer basura");
+            request.Headers.TryAddWithoutValidation("Authorization", "Bearer " + token);
             var response = Api.Client.SendAsync(request).Result;
             Assert.Equal(HttpStatusCode.Unauthorized, response.StatusCode);
-            Assert.Equal(401, (int)Api.Json(response)["StatusCode"]);
+            var json = Api.Json(response);
+            Assert.Equal(401, (int)json["StatusCode"]);
+            return json["StatusDescription"];
+        }
+
+        /// <summary>
+        /// Un JWT mal formado y uno de api/Auth/Token con la firma alterada caen cada uno en su catch del handler.
+        /// </summary>
+        [Fact]
+        public void JwtInvalido_Recibe401ConElMensajeDeSuCatch()
+        {
+            Assert.Equal("Se ha denegado la autorización para esta solicitud.", (string)Rechazado("basura"));
+
+            AccesoTests.CrearUsuarioApi("cliente-firma", "llave-firma", "ListarDetalles");
+            var token = (string)Api.Json(Api.Post("api/Auth/Token", new { UserName = "cliente-firma", KeyAccess = "llave-firma" }))["Data"]["Token"];
+            var partes = token.Split('.');
+            var alterado = partes[0] + "." + partes[1] + "." + (partes[2][0] == 'A' ? "B" : "A") + partes[2].Substring(1);
+            Assert.Equal("El token ha expirado o no es válido.", (string)Rechazado(alterado));
         }
     }
 }

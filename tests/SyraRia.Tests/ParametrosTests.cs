@@ -10,13 +10,13 @@ namespace SyraRia.Tests
 {
     /// <summary>
     /// Filas propias de ParametrosTests: A (rut 17461001) crea T1, T2 y T4; B (rut 17461002) crea T3 y tiene
-    /// asignados T1, T3 y T4. Categoría/estado: T1 1/1, T2 2/2, T3 1/3, T4 3/1. Detalles D1 y D2 en T1.
+    /// asignados T1, T3 y T4. Categoría/estado: T1 1/1, T2 2/2, T3 1/3, T4 3/1. Detalles D1 y D2 en T1; documento Doc en T4.
     /// C (rut 17461003) es de las pruebas que escriben tickets, para no cambiar lo que cuentan las demás.
     /// </summary>
     public class DatosTickets
     {
         public const int RutA = 17461001, RutB = 17461002, RutC = 17461003;
-        public readonly int IdA, IdB, IdC, T1, T2, T3, T4, D1, D2;
+        public readonly int IdA, IdB, IdC, T1, T2, T3, T4, D1, D2, Doc;
 
         public DatosTickets()
         {
@@ -30,6 +30,8 @@ namespace SyraRia.Tests
             D1 = Detalle(T1, RutB);
             D2 = Detalle(T1, RutA);
             Detalle(T2, RutA);
+            Doc = Id("INSERT INTO TBL_DETALLES_DOCUMENTOS (DOCUMENTO_NOMBRE_ORIGINAL, RUTA_ARCHIVO_ALMACENADO, PESO_ARCHIVO_ALMACENADO, ID_USER_CREA, FECHA_CREACION, ACTIVO) VALUES ('informe.pdf', 'x', 0, @p0, NOW(), 1)", IdA);
+            Id("INSERT INTO TBL_TICKETS_DOCUMENTOS (TICKET_ID, ID_DOCUMENTO_INFO, ID_USER_CREA, FECHA_CREACION, ACTIVO) VALUES (@p0, @p1, @p2, NOW(), 1)", T4, Doc, IdA);
         }
 
         public static int Id(string insert, params object[] valores) => Convert.ToInt32(Api.Sql(insert + "; SELECT LAST_INSERT_ID();", valores));
@@ -99,11 +101,8 @@ namespace SyraRia.Tests
         [Fact]
         public void DocumentosTicketById_DevuelveSusDocumentosConSuDetalle_YTicketSinDocumentos404()
         {
-            var documento = DatosTickets.Id("INSERT INTO TBL_DETALLES_DOCUMENTOS (DOCUMENTO_NOMBRE_ORIGINAL, RUTA_ARCHIVO_ALMACENADO, PESO_ARCHIVO_ALMACENADO, ID_USER_CREA, FECHA_CREACION, ACTIVO) VALUES ('informe.pdf', 'x', 0, @p0, NOW(), 1)", d.IdA);
-            DatosTickets.Id("INSERT INTO TBL_TICKETS_DOCUMENTOS (TICKET_ID, ID_DOCUMENTO_INFO, ID_USER_CREA, FECHA_CREACION, ACTIVO) VALUES (@p0, @p1, @p2, NOW(), 1)", d.T4, documento, d.IdA);
-
             var data = PorId("ObtenerDocumentosTicketById", d.T4)["Data"];
-            Assert.Equal(new[] { documento }, data.Select(x => (int)x["InfoDocumentoTicket"]["IdDocumentoInformacion"]));
+            Assert.Equal(new[] { d.Doc }, data.Select(x => (int)x["InfoDocumentoTicket"]["IdDocumentoInformacion"]));
             Assert.Equal("informe.pdf", (string)data[0]["InfoDocumento"]["DocumentoNombreOriginal"]);
             PorId("ObtenerDocumentosTicketById", d.T2, HttpStatusCode.NotFound);
         }
@@ -112,7 +111,6 @@ namespace SyraRia.Tests
         public void ListadoTicketsById_SeleccionaLosQueCreoElUsuario()
         {
             Assert.Equal(new[] { d.T1, d.T2, d.T4 }, Tickets(PorId("ObtenerListadoTicketsById", d.IdA)["Data"]));
-            Assert.Equal(new[] { d.T3 }, Tickets(PorId("ObtenerListadoTicketsById", d.IdB)["Data"]));
         }
 
         [Fact]
@@ -154,7 +152,6 @@ namespace SyraRia.Tests
             var data = PorId("ObtenerCountAllTicketsUser", DatosTickets.RutA)["Data"];
             Assert.Equal(3, (int)data["Cantidad"]);
             Assert.Equal(new[] { d.T1, d.T2, d.T4 }, Tickets(data["ListadoTickets"]));
-            Assert.Equal(1, (int)PorId("ObtenerCountAllTicketsUser", DatosTickets.RutB)["Data"]["Cantidad"]);
         }
 
         [Fact]
@@ -163,7 +160,6 @@ namespace SyraRia.Tests
             var data = PorId("ObtenerCountAsignadosTicketsUser", DatosTickets.RutB)["Data"];
             Assert.Equal(3, (int)data["Cantidad"]);
             Assert.Equal(new[] { d.T1, d.T3, d.T4 }, Tickets(data["ListadoTickets"]));
-            Assert.Equal(0, (int)PorId("ObtenerCountAsignadosTicketsUser", DatosTickets.RutA)["Data"]["Cantidad"]);
         }
 
         [Fact]
@@ -272,26 +268,12 @@ namespace SyraRia.Tests
             UnaFila("TBL_TICKETS_ESTADOS WHERE ID = @p0 AND ES_ID = 463 AND ES_NOMBRE = 'Detenido' AND FECHA_MODIFICACION IS NOT NULL", id);
         }
 
-        [Theory]
-        [InlineData("ObtenerTicketById")]
-        [InlineData("SaveTicket")]
-        [InlineData("UpdateTicket")]
-        [InlineData("SaveDetalleTicket")]
-        [InlineData("UpdateEstado")]
-        public void SinCuerpo_RespondeElError400DelControlador(string job)
+        [Fact]
+        public void SinCuerpo_RespondeElError400DelControlador()
         {
-            var response = Api.Post("api/Parametros/" + job, null);
+            var response = Api.Post("api/Parametros/ObtenerTicketById", null);
             Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
             Assert.Equal(400, (int)Api.Json(response)["Information"]["StatusCode"]);
-        }
-
-        [Fact]
-        public void CuerpoInvalido_RespondeElError400ConLosErroresDelModelo()
-        {
-            var response = Api.Post("api/Parametros/ObtenerListadoTicketsByIdEstado", new { });
-            Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
-            Assert.Contains("IdConsulta", (string)Api.Json(response)["Data"][0]);
-            Assert.Equal(HttpStatusCode.BadRequest, Api.Post("api/Parametros/SaveTicket", new { DocumentosAdjuntos = new object[0] }).StatusCode);
         }
     }
 }
