@@ -14,9 +14,8 @@ db_start
 
 [ -f "$SITE/bin/SyraRia.Api.dll" ] || dotnet build "$ROOT/SyraRia.slnx" -v q -nologo
 
-# El servidor trabaja en $RUN: CrearTicket guarda los adjuntos en "F:\…\ArchivosSubidos\", que con
-# MONO_IOMAP es la ruta relativa "F:/…/ArchivosSubidos/" bajo la carpeta de trabajo.
-mkdir -p "$RUN/F:/Jalmera/Portafolio Ing/Proyecto/APIS/PublicacionApiGestorItec/ArchivosSubidos"
+# El servidor trabaja en $RUN: CrearTicket guarda los adjuntos en "F:\…\ArchivosSubidos\" (y crea la
+# carpeta), que con MONO_IOMAP es la ruta relativa "F:/…/ArchivosSubidos/" bajo la carpeta de trabajo.
 (cd "$RUN" && MONO_IOMAP=all TMPDIR="$RUN/tmp" exec nohup fastcgi-mono-server4 /applications=/:"$SITE" \
     /socket=tcp:127.0.0.1:"$FCGI_PORT") >"$RUN/fastcgi.log" 2>&1 &
 echo $! >"$RUN/fastcgi.pid"

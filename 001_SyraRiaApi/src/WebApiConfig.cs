@@ -44,6 +44,7 @@ namespace SyraRia.Api
             //Origins = Dominios de la app que pueden acceder
             //Headers = Encabezados que pueden ser enviados - * all
             //methods = Métodos que están permitidos GET, POST
+            config.EnableCors(cors);
 
             // Web API routes
             config.MapHttpAttributeRoutes();

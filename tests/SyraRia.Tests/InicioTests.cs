@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
@@ -24,6 +25,14 @@ namespace SyraRia.Tests
             var response = Api.Client.SendAsync(new HttpRequestMessage(HttpMethod.Options, "api/Auth/Token")).Result;
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             Assert.Equal("", response.Content.ReadAsStringAsync().Result);
+        }
+
+        [Fact]
+        public void Cors_OrigenPermitidoRecibeSuCabecera()
+        {
+            var request = new HttpRequestMessage(HttpMethod.Get, "api/Parametros/ObtenerListadoEstadosTickets");
+            request.Headers.Add("Origin", "https://localhost");
+            Assert.Equal("https://localhost", Api.Client.SendAsync(request).Result.Headers.GetValues("Access-Control-Allow-Origin").Single());
         }
 
         private static JToken Rechazado(string token)

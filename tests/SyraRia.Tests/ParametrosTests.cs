@@ -99,12 +99,14 @@ namespace SyraRia.Tests
         }
 
         [Fact]
-        public void DocumentosTicketById_DevuelveSusDocumentosConSuDetalle_YTicketSinDocumentos404()
+        public void DocumentosTicketById_DevuelveSusDocumentosConSuDetalle_YTicketSinDocumentosListaVacia()
         {
             var data = PorId("ObtenerDocumentosTicketById", d.T4)["Data"];
             Assert.Equal(new[] { d.Doc }, data.Select(x => (int)x["InfoDocumentoTicket"]["IdDocumentoInformacion"]));
             Assert.Equal("informe.pdf", (string)data[0]["InfoDocumento"]["DocumentoNombreOriginal"]);
-            PorId("ObtenerDocumentosTicketById", d.T2, HttpStatusCode.NotFound);
+            var vacio = PorId("ObtenerDocumentosTicketById", d.T2);
+            Assert.Equal(200, (int)vacio["Information"]["StatusCode"]);
+            Assert.Empty(vacio["Data"]);
         }
 
         [Fact]
@@ -216,6 +218,9 @@ namespace SyraRia.Tests
             Assert.EndsWith("_acta_final.txt", ruta);
             var run = Environment.GetEnvironmentVariable("RUN") ?? Path.Combine(Raiz, ".run");
             Assert.Equal("contenido del acta", File.ReadAllText(Path.Combine(run, "F:/Jalmera/Portafolio Ing/Proyecto/APIS/PublicacionApiGestorItec", ruta.Replace('\\', '/'))));
+
+            var sinAdjuntos = Api.Json(Api.Post("api/Parametros/SaveTicket", new { InfoTicket = new { UserCreaId = d.IdC, CategoriaId = 2, TickTitulo = "Sin adjuntos", EstadoId = 1, Activo = true } }));
+            Assert.Equal(200, (int)sinAdjuntos["Information"]["StatusCode"]);
         }
 
         [Fact]

@@ -2,9 +2,11 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace SyraRia.Tests
@@ -17,7 +19,7 @@ namespace SyraRia.Tests
         private static object NuevoUsuario(int rut, string nombre) =>
             new { UsuRut = rut, UsuDvRut = "1", UsuNombre = nombre, UsuApellido = "Prueba", UsuEmail = nombre + "@mail.example", UsuRol = "Admin", Activo = true };
 
-        private static string Sha256(string texto) =>
+        internal static string Sha256(string texto) =>
             string.Concat(SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(texto)).Select(b => b.ToString("x2")));
 
         [Fact]
@@ -36,13 +38,18 @@ namespace SyraRia.Tests
             var clave = (string)usuario["UsuPassword"];
             Assert.Matches("^[A-Z0-9]{16}$", clave);
             Assert.Equal(Sha256(clave), (string)Api.Sql("SELECT USU_PASSWORD_HASH FROM ADM_USUARIOS WHERE USU_RUT = 30000003"));
+            Assert.Equal(DBNull.Value, Api.Sql("SELECT USU_PASSWORD FROM ADM_USUARIOS WHERE USU_RUT = 30000003"));
         }
 
         [Fact]
-        public void AgregarUsuarioMasCorreo_CreaAunqueElCorreoFalle_YRutExistenteDevuelveElMismo()
+        public void AgregarUsuarioMasCorreo_CreaConSoloElHash_InformaElCorreoFallido_YRutExistenteDevuelveElMismo()
         {
-            var creado = Api.Json(Api.Post("api/Usuarios/AgregarUsuarioMasCorreo", NuevoUsuario(30000004, "dario")))["Data"];
+            // SendGrid no se alcanza desde aquí: el usuario queda creado y la respuesta informa el error
+            var respuesta = Api.Json(Api.Post("api/Usuarios/AgregarUsuarioMasCorreo", NuevoUsuario(30000004, "dario")));
+            Assert.Equal(500, (int)respuesta["Information"]["StatusCode"]);
+            var creado = respuesta["Data"];
             Assert.Equal(30000004, (int)creado["UsuRut"]);
+            Assert.Equal(DBNull.Value, Api.Sql("SELECT USU_PASSWORD FROM ADM_USUARIOS WHERE USU_RUT = 30000004"));
             var repetido = Api.Json(Api.Post("api/Usuarios/AgregarUsuarioMasCorreo", NuevoUsuario(30000004, "otro")))["Data"];
             Assert.Equal((int)creado["UsuId"], (int)repetido["UsuId"]);
             Assert.Equal("dario", (string)repetido["UsuNombre"]);
@@ -64,9 +71,17 @@ namespace SyraRia.Tests
             var rolId = (int)Api.Json(Api.Post("api/Usuarios/AgregarRolUsuarios", new { RolNombre = "Soporte", RolDescripcion = "Mesa de ayuda" }))["Data"]["RolId"];
             Assert.Contains(Api.Json(Api.Get("api/Usuarios/ObtenerRolUsuarios"))["Data"], r => (int)r["RolId"] == rolId && (string)r["RolNombre"] == "Soporte");
 
-            var response = Api.Post("api/Usuarios/ActualizarRolUsuarios", new { RolId = rolId, RolNombre = "Soporte", RolDescipcion = "Soporte técnico", Activo = false });
+            var cambio = new { RolId = rolId, RolNombre = "Soporte", RolDescipcion = "Soporte técnico", Activo = false };
+            Assert.Equal(HttpStatusCode.Unauthorized, Api.Post("api/Usuarios/ActualizarRolUsuarios", cambio).StatusCode);
+            Assert.Equal("Mesa de ayuda", (string)Api.Sql("SELECT ROL_DESCRIPCION FROM ADM_USUARIOS_ROLES WHERE ROL_ID = @p0", rolId));
+
+            var request = new HttpRequestMessage(HttpMethod.Post, "api/Usuarios/ActualizarRolUsuarios") { Content = new StringContent(JsonConvert.SerializeObject(cambio), Encoding.UTF8, "application/json") };
+            request.Headers.TryAddWithoutValidation("Authorization", "Bearer " + AccesoTests.Token("cliente-roles", "llave-roles", "ActualizarRoles"));
+            var response = Api.Client.SendAsync(request).Result;
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             Assert.Equal("Soporte técnico", (string)Api.Sql("SELECT ROL_DESCRIPCION FROM ADM_USUARIOS_ROLES WHERE ROL_ID = @p0", rolId));
+            Assert.True((DateTime)Api.Json(response)["Data"]["FechaCreacion"] > new DateTime(2000, 1, 1));
+            Assert.Equal(1L, Convert.ToInt64(Api.Sql("SELECT COUNT(*) FROM ADM_USUARIOS_ROLES WHERE ROL_ID = @p0 AND FECHA_CREACION > '2000-01-01'", rolId)));
         }
 
         [Fact]
@@ -86,6 +101,7 @@ namespace SyraRia.Tests
             var response = Api.Post("api/Usuarios/UpdatePasswordUser", new { RutUsuario = Api.Cifrar("30000007"), NewPassword = Api.Cifrar("ClaveNueva7") });
             Assert.Equal(HttpStatusCode.OK, response.StatusCode);
             Assert.Equal(Sha256("ClaveNueva7"), (string)Api.Sql("SELECT USU_PASSWORD_HASH FROM ADM_USUARIOS WHERE USU_RUT = 30000007"));
+            Assert.Equal(DBNull.Value, Api.Sql("SELECT USU_PASSWORD FROM ADM_USUARIOS WHERE USU_RUT = 30000007"));
         }
 
         [Fact]

@@ -57,7 +57,7 @@ namespace SyraRia.Api.Controllers
             TraceManager.Instance.Flush();
             return Content(HttpStatusCode.NotFound, new InformacionRetornoReadDto()
             {
-                StatusCode = (int)HttpStatusCode.BadRequest,
+                StatusCode = (int)HttpStatusCode.NotFound,
                 StatusDescription = RalridexMessages.BusquedaSinInformacion,
                 Exceptions = null
             });

@@ -273,7 +273,7 @@ namespace SyraRia.Api.Controllers
         /// <summary>
         /// USUARIOS - Actualizar Rol Usuario
         /// </summary>
-        [AllowAnonymous]
+        [Authorize]
         [HttpPost]
         [Route("~/api/Usuarios/ActualizarRolUsuarios")]
         [ResponseType(typeof(RespuestaJsonReadDto<ITblAdmUsuariosRol>))]

@@ -21,31 +21,9 @@ namespace SyraRia.Api.Helpers
     /// </summary>
     public class Logger : ActionFilterAttribute
     {
-        private IGestionApiApplication _gestionApi;
-
-        /// <summary>
-        /// Constructor de la Clase
-        /// </summary>
-        public Logger()
-        {
-            var container = UnityConfig.Container;
-            _gestionApi = container.Resolve<IGestionApiApplication>();
-        }
-
-        private int statusCode;
-
-
-        private string idHash = DateTime.Now.ToString("yyyyMMddHmssfffffff");
-
-
+        // Una sola instancia atiende todas las peticiones: lo de cada petición va en sus Properties
+        // y cada llamada resuelve (y libera) su propio servicio de registro.
         private readonly DateTime tiempoInicio = DateTime.Now;
-        private string clientIP = string.Empty;
-        private string methodVerb = string.Empty;
-        private string urlPath = string.Empty;
-        private string token = "-";
-        private string controllerName = string.Empty;
-        private string urlApi = string.Empty;
-
 
 
         /// <summary>
@@ -54,34 +32,38 @@ namespace SyraRia.Api.Helpers
         /// <param name="actionExecutedContext">Excepciones generadas a partir de la libreria de directiva ActionFilter</param>
         public override async void OnActionExecuted(HttpActionExecutedContext actionExecutedContext)
         {
+            var gestionApi = UnityConfig.Container.Resolve<IGestionApiApplication>();
             try
             {
-                var httpStatusCode = actionExecutedContext.Response.StatusCode.ToString();
-                statusCode = (int)actionExecutedContext.Response.StatusCode;
-                urlPath = actionExecutedContext.Response.RequestMessage.RequestUri.AbsolutePath;
-                urlApi = actionExecutedContext.Response.RequestMessage.RequestUri.AbsoluteUri;
+                var entrada = (ApiLogCreateDTO)actionExecutedContext.Request.Properties[nameof(Logger)];
+                // Si la acción lanzó una excepción no hay respuesta todavía: queda registrada como 500
+                var codigo = actionExecutedContext.Response?.StatusCode ?? HttpStatusCode.InternalServerError;
+                var httpStatusCode = codigo.ToString();
+                var statusCode = (int)codigo;
+                var urlPath = actionExecutedContext.Request.RequestUri.AbsolutePath;
+                var urlApi = actionExecutedContext.Request.RequestUri.AbsoluteUri;
 
                 var apiLogDto = new ApiLogCreateDTO()
                 {
-                    Metodo = controllerName,
+                    Metodo = entrada.Metodo,
                     Autorizado = httpStatusCode,
                     CodigoRespuesta = statusCode,
-                    Ipaddress = clientIP,
-                    Llave = token,
+                    Ipaddress = entrada.Ipaddress,
+                    Llave = entrada.Llave,
                     Parametros = "-",
                     Rtime = 1,
                     Tiempo = 1,
                     Uri = urlApi,
-                    Verbo = methodVerb,
+                    Verbo = entrada.Verbo,
                     UrlPath = urlPath,
-                    UHash = idHash
+                    UHash = entrada.UHash
 
                 };
 
                 var isLogActive = AppSettingsHelper.GetValueFromKey("SOL_FlagLogExecute").ToBoolean();
                 if (isLogActive)
                 {
-                    _gestionApi.AddLog(apiLogDto);
+                    gestionApi.AddLog(apiLogDto);
                 }
             }
             catch (Exception e)
@@ -90,7 +72,7 @@ namespace SyraRia.Api.Helpers
             }
             finally
             {
-                _gestionApi.Dispose();
+                gestionApi.Dispose();
             }
         }
 
@@ -100,20 +82,22 @@ namespace SyraRia.Api.Helpers
         /// <param name="actionContext">Contexto de procesamiento de los servicios activos en la API</param>
         public override async void OnActionExecuting(HttpActionContext actionContext)
         {
+            var gestionApi = UnityConfig.Container.Resolve<IGestionApiApplication>();
             try
             {
-                clientIP = GetClientIpAddress(actionContext.Request);
-                methodVerb = actionContext.ControllerContext.Request.Method.ToString();
-                statusCode = 0;
-                urlPath = actionContext.ControllerContext.Request.RequestUri.AbsolutePath.ToString();
-                urlApi = actionContext.ControllerContext.Request.RequestUri.AbsoluteUri.ToString();
+                var clientIP = GetClientIpAddress(actionContext.Request);
+                var methodVerb = actionContext.ControllerContext.Request.Method.ToString();
+                var statusCode = 0;
+                var urlPath = actionContext.ControllerContext.Request.RequestUri.AbsolutePath.ToString();
+                var urlApi = actionContext.ControllerContext.Request.RequestUri.AbsoluteUri.ToString();
 
-                var parameters = actionContext.Request.ToString();
                 var actionName = actionContext.ActionDescriptor.ActionName;
                 var authorization = actionContext.Request.Headers.Authorization;
-                token = authorization != null ? authorization.Parameter : "-";
+                // Del token solo se guarda su hash, también dentro de las cabeceras de Parametros
+                var token = authorization != null ? SecurityHelper.HashText(authorization.Parameter) : "-";
+                var parameters = authorization != null ? actionContext.Request.ToString().Replace(authorization.Parameter, token) : actionContext.Request.ToString();
 
-                controllerName =
+                var controllerName =
                     "/api/" +
                     actionContext.ControllerContext.ControllerDescriptor.ControllerName +
                     "/" +
@@ -133,13 +117,14 @@ namespace SyraRia.Api.Helpers
                     Uri = urlApi,
                     Verbo = methodVerb,
                     UrlPath = urlPath,
-                    UHash = idHash
+                    UHash = DateTime.Now.ToString("yyyyMMddHmssfffffff")
                 };
+                actionContext.Request.Properties[nameof(Logger)] = apiLogDto;
 
                 var isLogActive = AppSettingsHelper.GetValueFromKey("SOL_FlagLogExecute").ToBoolean();
                 if (isLogActive)
                 {
-                    _gestionApi.AddLog(apiLogDto);
+                    gestionApi.AddLog(apiLogDto);
                 }
 
 
@@ -150,7 +135,7 @@ namespace SyraRia.Api.Helpers
             }
             finally
             {
-                _gestionApi.Dispose();
+                gestionApi.Dispose();
             }
         }
 

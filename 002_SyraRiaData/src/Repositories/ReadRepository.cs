@@ -49,9 +49,8 @@ namespace SyraRia.Data.Repositories
             catch(Exception e)
             {
                 TraceManager.Instance.TraceError("GetAll", e);
-                // On failure the caller gets an empty sequence, which looks the same as a query
-                // with no matches.
-                return Enumerable.Empty<T>();
+                // Rethrown, so a failure does not look like a query with no matches.
+                throw;
             }
             finally
             {
@@ -143,8 +142,8 @@ namespace SyraRia.Data.Repositories
             catch (Exception e)
             {
                 TraceManager.Instance.TraceError("GetByAttributes", e);
-                // A failed query returns null, the same as when nothing matches.
-                return default(T);
+                // Rethrown, so a failure does not look like no match.
+                throw;
             }
             finally
             {

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
@@ -25,8 +26,8 @@ namespace SyraRia.Data.SqlServer
 
         public void Add(string name, string value)
         {
-            // A null string is stored as a null Value, not as DBNull.
-            this.Add(name, value, DbType.String, ParameterDirection.Input);
+            // A null string is sent as DBNull, so the procedure receives a database NULL.
+            this.Add(name, (object)value ?? DBNull.Value, DbType.String, ParameterDirection.Input);
         }
 
         public void Add(string name, long value)

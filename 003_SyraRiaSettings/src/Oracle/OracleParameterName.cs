@@ -172,12 +172,7 @@ namespace SyraRia.Settings.Oracle
         public const string P_V_FECHA_EMISION_LICENCIA = "P_V_FECHA_EMISION_LICENCIA";
         public const string P_V_FECHA_INICIO_REPOSO = "P_V_FECHA_INICIO_REPOSO";
         public const string P_V_FECHA_NAC_HIJO = "P_V_FECHA_NAC_HIJO";
-        /// <summary>
-        /// Unlike the identifier, the value contains an accented Ó. Any comparison against a
-        /// plain-ASCII spelling will not match, and the source file's encoding must keep that
-        /// character intact.
-        /// </summary>
-        public const string P_V_FECHA_RECEPCION_ISAPRE = "P_V_FECHA_RECEPCIÓN_ISAPRE";
+        public const string P_V_FECHA_RECEPCION_ISAPRE = "P_V_FECHA_RECEPCION_ISAPRE";
         public const string P_V_JUSTIFICAR_OTRO = "P_V_JUSTIFICAR_OTRO";
         public const string P_V_LETRA_INSTITUCION_PREVISIO = "P_V_LETRA_INSTITUCION_PREVISIO";
         public const string P_V_MATERNO_HIJO = "P_V_MATERNO_HIJO";
@@ -266,8 +261,8 @@ namespace SyraRia.Settings.Oracle
         public const string P_N_OPERADORACT = "P_N_OPERADORACT";
         public const string P_N_ZONA_LICENCIAACT = "P_N_ZONA_LICENCIAACT";
         /// <summary>
-        /// This holds exactly the same string as P_V_FECHA_RECEPCION_ISAPRE, accented Ó included.
-        /// Either member binds to the same name, and editing one does not change the other.
+        /// The accented spelling of P_V_FECHA_RECEPCION_ISAPRE; the source file's encoding must keep
+        /// the Ó intact.
         /// </summary>
         public const string P_V_FECHA_RECEPCION_ISAPRE_TILDE = "P_V_FECHA_RECEPCIÓN_ISAPRE";
 

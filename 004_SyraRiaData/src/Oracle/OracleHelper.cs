@@ -148,7 +148,7 @@ namespace SyraRia.Data.Oracle
                     }
                     else
                     {
-                        var reader = command.ExecuteReader();
+                        using var reader = command.ExecuteReader();
 
                         while (reader.Read())
                         {
@@ -183,9 +183,10 @@ namespace SyraRia.Data.Oracle
             }
             catch (OracleException ex)
             {
-                // Only OracleException is caught. Other exceptions reach the caller after the
-                // finally block runs.
+                // Database errors are traced and rethrown, so the caller can tell them from an
+                // empty result. Every exception reaches the caller after the finally block runs.
                 Common.TraceManager.Instance.TraceError("GetAll", ex);
+                throw;
             }
             finally
             {
@@ -256,7 +257,7 @@ namespace SyraRia.Data.Oracle
                     else
                     {
 
-                        var reader = command.ExecuteReader();
+                        using var reader = command.ExecuteReader();
 
                         while (reader.Read())
                         {
@@ -289,9 +290,8 @@ namespace SyraRia.Data.Oracle
             {
 
                 Common.TraceManager.Instance.TraceError("GetOneStoredProcedure", ex);
-                // On database errors default(T) is returned, so null for reference types. A
-                // failure looks the same as no data.
-                return default(T);
+                // Database errors are rethrown, so a failure does not look like missing data.
+                throw;
             }
             finally
             {
@@ -354,7 +354,7 @@ namespace SyraRia.Data.Oracle
                     }
                     else
                     {
-                        var reader = command.ExecuteReader();
+                        using var reader = command.ExecuteReader();
 
                         while (reader.Read())
                         {
@@ -388,7 +388,7 @@ namespace SyraRia.Data.Oracle
             catch (OracleException ex)
             {
                 Common.TraceManager.Instance.TraceError("ExecuteStoredProcedure", ex);
-                return default(T);
+                throw;
             }
             finally
             {

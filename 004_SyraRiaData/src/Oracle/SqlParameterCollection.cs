@@ -113,9 +113,12 @@ namespace SyraRia.Data.Oracle
             Add(name, null, null, OracleDbType.Int32, ParameterDirection.Output);
         }
 
+        /// <summary>
+        /// A string output needs a buffer: it gets the largest PL/SQL VARCHAR2.
+        /// </summary>
         public void AddOutput(string name, string value)
         {
-            Add(name, null, null, OracleDbType.Varchar2, ParameterDirection.Output);
+            Add(name, null, 32767, OracleDbType.Varchar2, ParameterDirection.Output);
         }
     }
 }

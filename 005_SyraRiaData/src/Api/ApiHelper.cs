@@ -74,11 +74,9 @@ namespace SyraRia.Data.Api
 
                 // ConfigureAwait(false) avoids resuming on the captured context after the send.
                 var response = await client.SendAsync(request).ConfigureAwait(continueOnCapturedContext: false);
-                // The body is read before the status check.
+                // The body is read before the status check; a non-success status returns it with
+                // the real status code.
                 var result = await response.Content.ReadAsStringAsync();
-                // Throws HttpRequestException on a non-success status, so the caught branch
-                // returns Success 500 with the exception message, not the real status or body.
-                response.EnsureSuccessStatusCode();
 
                 if (response.IsSuccessStatusCode)
                 {
@@ -148,10 +146,8 @@ namespace SyraRia.Data.Api
                         request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", model.BearerToken);
 
                     var response = await client.SendAsync(request).ConfigureAwait(continueOnCapturedContext: false);
+                    // A non-2xx reply is returned with its real status code and body.
                     var result = await response.Content.ReadAsStringAsync();
-                    // A non-2xx reply throws here and is reported as Success 500 with the
-                    // exception message.
-                    response.EnsureSuccessStatusCode();
 
                     if (response.IsSuccessStatusCode)
                     {

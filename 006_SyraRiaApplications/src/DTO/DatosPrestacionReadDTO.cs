@@ -27,7 +27,7 @@ namespace SyraRia.Applications.DTO
         public string DvBeneficiario { get; set; }
         public string NombreBeneficiario { get; set; }
         public int IdAfiliado { get; set; }
-        public int CorreoBeneficiario { get; set; }
+        public string CorreoBeneficiario { get; set; }
 
 
     }

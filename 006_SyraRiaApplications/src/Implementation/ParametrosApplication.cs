@@ -356,7 +356,7 @@ namespace SyraRia.Applications.Implementation
 
                 var listFinal = new List<DocumentoFullReadDto>();
 
-                if (solicitud.Any())
+                if (solicitud != null)
                 {
                     foreach (var item in solicitud)
                     {
@@ -685,7 +685,7 @@ namespace SyraRia.Applications.Implementation
                     respuesta.Data = solicitud;
                     //Guardar Documentos Adjuntos si existen
                     var listadoDocs = ticket.DocumentosAdjuntos;
-                    if (listadoDocs.Any())
+                    if (listadoDocs != null && listadoDocs.Any())
                     {
                         foreach (var item in listadoDocs)
                         {
@@ -697,6 +697,7 @@ namespace SyraRia.Applications.Implementation
                             string fileNameModified = dateNow + "_" + nombreArchivoSinEspacios;
                             string pathFile = "ArchivosSubidos\\" + fileNameModified;
 
+                            Directory.CreateDirectory(Path.Combine(serverPath, "ArchivosSubidos").Replace('\\', Path.DirectorySeparatorChar));
                             File.WriteAllBytes(Path.Combine(serverPath, pathFile), fileBytes);
 
                             var obj2 = new TblDetalleDocumento
@@ -729,7 +730,12 @@ namespace SyraRia.Applications.Implementation
                                 {
                                     TraceInfo("App " + "SaveDocumentoTicket" + RalridexMessages.TraceFinEjecucion);
                                     TraceInfo("Falló el almacenado en la BD");
+                                    respuesta.Information = resp2.Information;
                                 }
+                            }
+                            else
+                            {
+                                respuesta.Information = resp.Information;
                             }
                         }
                     }
@@ -740,7 +746,7 @@ namespace SyraRia.Applications.Implementation
                     respuesta.Information = new InformacionRetornoReadDto()
                     {
                         StatusCode = (int)HttpStatusCode.InternalServerError,
-                        StatusDescription = HttpStatusCode.Unauthorized.ToString()
+                        StatusDescription = HttpStatusCode.InternalServerError.ToString()
                     };
                 }
             }
@@ -788,7 +794,7 @@ namespace SyraRia.Applications.Implementation
                     respuesta.Information = new InformacionRetornoReadDto()
                     {
                         StatusCode = (int)HttpStatusCode.InternalServerError,
-                        StatusDescription = HttpStatusCode.Unauthorized.ToString()
+                        StatusDescription = HttpStatusCode.InternalServerError.ToString()
                     };
                 }
             }
@@ -836,7 +842,7 @@ namespace SyraRia.Applications.Implementation
                     respuesta.Information = new InformacionRetornoReadDto()
                     {
                         StatusCode = (int)HttpStatusCode.InternalServerError,
-                        StatusDescription = HttpStatusCode.Unauthorized.ToString()
+                        StatusDescription = HttpStatusCode.InternalServerError.ToString()
                     };
                 }
             }
@@ -890,7 +896,7 @@ namespace SyraRia.Applications.Implementation
                     respuesta.Information = new InformacionRetornoReadDto()
                     {
                         StatusCode = (int)HttpStatusCode.InternalServerError,
-                        StatusDescription = HttpStatusCode.Unauthorized.ToString()
+                        StatusDescription = HttpStatusCode.InternalServerError.ToString()
                     };
                 }
             }
@@ -987,7 +993,7 @@ namespace SyraRia.Applications.Implementation
                     respuesta.Information = new InformacionRetornoReadDto()
                     {
                         StatusCode = (int)HttpStatusCode.InternalServerError,
-                        StatusDescription = HttpStatusCode.Unauthorized.ToString()
+                        StatusDescription = HttpStatusCode.InternalServerError.ToString()
                     };
                 }
             }
@@ -1377,7 +1383,7 @@ namespace SyraRia.Applications.Implementation
                     respuesta.Information = new InformacionRetornoReadDto()
                     {
                         StatusCode = (int)HttpStatusCode.InternalServerError,
-                        StatusDescription = HttpStatusCode.Unauthorized.ToString()
+                        StatusDescription = HttpStatusCode.InternalServerError.ToString()
                     };
                 }
             }
@@ -1494,7 +1500,7 @@ namespace SyraRia.Applications.Implementation
                     respuesta.Information = new InformacionRetornoReadDto()
                     {
                         StatusCode = (int)HttpStatusCode.InternalServerError,
-                        StatusDescription = HttpStatusCode.Unauthorized.ToString()
+                        StatusDescription = HttpStatusCode.InternalServerError.ToString()
                     };
                 }
             }

@@ -31,7 +31,7 @@ namespace SyraRia.Applications.Implementation
             _loginAppServices    = loginAppServices;
         }
 
-        private async Task SendEmailAsync(string email, string subject, string nombre, string pwd)
+        private async Task<bool> SendEmailAsync(string email, string subject, string nombre, string pwd)
         {
             try
             {
@@ -52,11 +52,12 @@ namespace SyraRia.Applications.Implementation
                 var response = await client.SendEmailAsync(msg);
 
                 TraceInfo($"Correo bienvenida -> {response.StatusCode}");
-
+                return response.IsSuccessStatusCode;
             }
             catch (Exception ex)
             {
                 TraceError("EnviaCorreoBienvenida", ex);
+                return false;
             }
             finally
             {
@@ -105,15 +106,22 @@ namespace SyraRia.Applications.Implementation
 
                 var generaClaveHasheada = SecurityHelper.HashText(generaClaveAleatoria); // Clave Plana la hasheo
 
-                creaConRut.UsuPassword     = generaClaveAleatoria;
-                creaConRut.UsuPasswordHash = generaClaveHasheada;
+                creaConRut.UsuPasswordHash = generaClaveHasheada; // Solo el hash queda en la BD; la clave va por correo
 
 
                 var usuarios = _usuariosApiServices.AddSrv(creaConRut);
 
                 if (usuarios != null)
                 {
-                    await SendEmailAsync(nuevoUsuario.UsuEmail, "Bienvenido a SyraRia", nuevoUsuario.UsuNombre + " " + nuevoUsuario.UsuApellido, generaClaveAleatoria);
+                    // Sin correo enviado nadie recibe la clave: la respuesta lo informa como error
+                    if (!await SendEmailAsync(nuevoUsuario.UsuEmail, "Bienvenido a SyraRia", nuevoUsuario.UsuNombre + " " + nuevoUsuario.UsuApellido, generaClaveAleatoria))
+                    {
+                        returnValue.Information = new InformacionRetornoReadDto
+                        {
+                            StatusCode        = (int) HttpStatusCode.InternalServerError,
+                            StatusDescription = HttpStatusCode.InternalServerError.ToString()
+                        };
+                    }
 
                     returnValue.Data = usuarios;
                 }
@@ -123,7 +131,7 @@ namespace SyraRia.Applications.Implementation
                     returnValue.Information = new InformacionRetornoReadDto
                     {
                         StatusCode        = (int) HttpStatusCode.InternalServerError,
-                        StatusDescription = HttpStatusCode.Unauthorized.ToString()
+                        StatusDescription = HttpStatusCode.InternalServerError.ToString()
                     };
                 }
             }
@@ -176,13 +184,13 @@ namespace SyraRia.Applications.Implementation
 
                 var generaClaveAleatoria = StringExtension.RandomString(16); // Genero nueva clave 
 
-                creaConRut.UsuPassword = generaClaveAleatoria;
                 creaConRut.UsuPasswordHash = SecurityHelper.HashText(generaClaveAleatoria);
 
                 var usuarios = _usuariosApiServices.AddSrv(creaConRut);
 
                 if (usuarios != null)
                 {
+                    usuarios.UsuPassword = generaClaveAleatoria; // Ya guardado: la clave plana solo va en la respuesta
                     returnValue.Data = usuarios;
                 }
                 else
@@ -191,7 +199,7 @@ namespace SyraRia.Applications.Implementation
                     returnValue.Information = new InformacionRetornoReadDto
                     {
                         StatusCode        = (int) HttpStatusCode.InternalServerError,
-                        StatusDescription = HttpStatusCode.Unauthorized.ToString()
+                        StatusDescription = HttpStatusCode.InternalServerError.ToString()
                     };
                 }
             }
@@ -405,7 +413,7 @@ namespace SyraRia.Applications.Implementation
                     returnValue.Information = new InformacionRetornoReadDto
                     {
                         StatusCode        = (int) HttpStatusCode.InternalServerError,
-                        StatusDescription = HttpStatusCode.Unauthorized.ToString()
+                        StatusDescription = HttpStatusCode.InternalServerError.ToString()
                     };
                 }
             }
@@ -560,7 +568,7 @@ namespace SyraRia.Applications.Implementation
 
                 var infoUser = _usuariosApiServices.GetUserByRut(rutDesencripta.ToInt32());
 
-                infoUser.UsuPassword     = pwdDescripta;
+                infoUser.UsuPassword     = null; // Solo se guarda el hash
                 infoUser.UsuPasswordHash = SecurityHelper.HashText(pwdDescripta);
                 infoUser.FechaModificacion = DateTime.Now;
 

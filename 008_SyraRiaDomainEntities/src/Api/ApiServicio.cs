@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -40,9 +41,9 @@ public class ApiServicio: IEntity
     public DateTime? FechaCreacion { get; set; }
 
     /// <summary>
-    /// Single reference, not a collection, matching InverseProperty("ApiUsuarioServicio").
+    /// Every user-service row that grants this service, matching InverseProperty("ApiUsuarioServicios").
     /// </summary>
-    public virtual ApiUsuarioServicio? ApiUsuarioServicio { get; set; }
+    public virtual ICollection<ApiUsuarioServicio> ApiUsuarioServicios { get; set; }
     public object[] GetKey()    
     {
          return new object[] { Id! };

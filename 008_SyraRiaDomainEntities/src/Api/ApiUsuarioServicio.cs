@@ -21,13 +21,12 @@ public class ApiUsuarioServicio: IEntity
     public DateTime FechaCreacion { get; set; }
 
     /// <summary>
-    /// The InverseProperty names must match the collection on ApiUsuario and the reference on
-    /// ApiServicio.
+    /// The InverseProperty names must match the collections on ApiUsuario and ApiServicio.
     /// </summary>
     [InverseProperty("ApiUsuarioServicios")]
     public virtual ApiUsuario? Usuario { get; set; }
 
-    [InverseProperty("ApiUsuarioServicio")]
+    [InverseProperty("ApiUsuarioServicios")]
     public virtual ApiServicio? Servicio { get; set; }
     public object[] GetKey()    
     {

@@ -3,6 +3,7 @@ using SyraRia.Applications.DTO;
 using SyraRia.Applications.Contracts.AccesoSistema;
 using SyraRia.Domain.Contracts;
 using SyraRia.Common;
+using SyraRia.Common.Helpers;
 using SyraRia.Common.Resources;
 using System.Net;
 using SyraRia.Applications.DTO.Api;
@@ -39,7 +40,8 @@ namespace SyraRia.Applications.Implementation.AccesoSistema
 			try
 			{
 				var responseData = _loginAppRepository.LoginApp(loginReadDto.Email);
-				if (responseData != null)
+				// Solo entra quien envía la clave cuyo hash tiene guardado
+				if (responseData != null && responseData.UsuPasswordHash == SecurityHelper.HashText(loginReadDto.Pwd))
 				{
 					response.Data = responseData;
 				}
@@ -49,6 +51,11 @@ namespace SyraRia.Applications.Implementation.AccesoSistema
 			{
 				TraceError("Login", ex);
 				response.Data = null;
+				response.Information = new InformacionRetornoReadDto()
+				{
+					StatusCode = (int)HttpStatusCode.InternalServerError,
+					StatusDescription = HttpStatusCode.InternalServerError.ToString()
+				};
 			}
 			finally
 			{

@@ -66,14 +66,17 @@ namespace SyraRia.Applications.Implementation.Api
 
 		public bool ValidateTokenAccess(string token, string action, string controlador)
 		{
-			return _apiRepository.GetAccesoToken(token);
+			// El token vigente debe además pertenecer a un usuario con el servicio de esa acción y controlador
+			return _apiRepository.GetAccesoToken(token) && _apiRepository.GetByAttributes(x => x.Token == token).Usuario.ApiUsuarioServicios
+				.Any(x => x.Servicio != null && x.Servicio.Accion == action && x.Servicio.Controller == controlador);
 		}
 
 		public ApiUsuarioReadDTO GetUsuario(long id)
 		{
 			var apiUsuario = _apiUsuarioRepository.GetBy(id);
 			var apiUsuarioDTO = _mapper.Map<ApiUsuarioReadDTO>(apiUsuario);
-			apiUsuarioDTO.ApiUsuarioServiciosDescription = null;
+			if (apiUsuarioDTO != null)
+				apiUsuarioDTO.ApiUsuarioServiciosDescription = null;
 			return apiUsuarioDTO;
 		}
 

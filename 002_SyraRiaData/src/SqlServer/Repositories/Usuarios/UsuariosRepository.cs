@@ -181,6 +181,9 @@ namespace SyraRia.Data.SqlServer.Repositories.Usuarios
                 TraceInfo("Repositories Update Rol Usuario" + RalridexMessages.TraceInicioEjecucion);
                 var repository = new Repository<ITblAdmUsuariosRol>(_modeloUsuariosRelational);
                 repository.Update(entity);
+                // El rol editado no trae su fecha de creación: se conserva la guardada
+                var guardado = _modeloUsuariosRelational.Entry(_modeloUsuariosRelational.Set<ITblAdmUsuariosRol>().Find(entity.RolId));
+                entity.FechaCreacion = guardado.Property(x => x.FechaCreacion).CurrentValue = guardado.Property(x => x.FechaCreacion).OriginalValue;
                 repository.Commit();
                 return entity;
             }
