@@ -42,14 +42,9 @@ namespace System.Web.Http.Cors
         protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
         {
             var response = await base.SendAsync(request, cancellationToken);
-            if (request.Headers.TryGetValues("Origin", out var origins))
-            {
-                var origin = origins.First();
-                if (_policy.Origins == "*")
-                    response.Headers.Add("Access-Control-Allow-Origin", "*");
-                else if (_policy.Origins.Split(',').Any(o => string.Equals(o.Trim(), origin, StringComparison.OrdinalIgnoreCase)))
-                    response.Headers.Add("Access-Control-Allow-Origin", origin);
-            }
+            if (request.Headers.TryGetValues("Origin", out var origins)
+                && _policy.Origins.Split(',').Any(o => string.Equals(o.Trim(), origins.First(), StringComparison.OrdinalIgnoreCase)))
+                response.Headers.Add("Access-Control-Allow-Origin", origins.First());
             return response;
         }
     }
