@@ -8,7 +8,7 @@ DB_PORT="${DB_PORT:-13306}"
 DB_DIR="${DB_DIR:-${RUN:-$ROOT/.run}/mariadb}"
 
 # Starts the server (unless the one started before still runs), waits until it answers, then
-# creates the database SyraRia anew from 002_SyraRiaData/Database/SyraRia.sql.
+# creates the database SyraRia anew from SyraRia.Data/Database/SyraRia.sql.
 db_start() {
     local socket="$DB_DIR.sock" pidfile="$DB_DIR.pid" i
     if ! { [ -f "$pidfile" ] && kill -0 "$(cat "$pidfile")" 2>/dev/null; }; then
@@ -34,7 +34,7 @@ db_start() {
     done
     mariadb --no-defaults --socket="$socket" -uroot \
         -e 'DROP DATABASE IF EXISTS SyraRia; CREATE DATABASE SyraRia CHARACTER SET utf8mb4;' &&
-        mariadb --no-defaults --socket="$socket" -uroot SyraRia <"$ROOT/002_SyraRiaData/Database/SyraRia.sql"
+        mariadb --no-defaults --socket="$socket" -uroot SyraRia <"$ROOT/SyraRia.Data/Database/SyraRia.sql"
 }
 
 # Stops the server that db_start started (by its pid) and waits until it has ended.

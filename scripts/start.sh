@@ -1,10 +1,10 @@
 #!/usr/bin/env bash
-# Inicia la API: MariaDB privada (scripts/db.sh), fastcgi-mono-server4 con el sitio 001_SyraRiaApi
+# Inicia la API: MariaDB privada (scripts/db.sh), fastcgi-mono-server4 con el sitio SyraRia.Api
 # y nginx delante, todo en 127.0.0.1. Detener con scripts/stop.sh.
 set -euo pipefail
 ROOT=$(cd "$(dirname "$0")/.." && pwd)
 RUN=${RUN:-$ROOT/.run}
-SITE=$ROOT/001_SyraRiaApi
+SITE=$ROOT/SyraRia.Api
 HTTP_PORT=${HTTP_PORT:-18080}
 FCGI_PORT=${FCGI_PORT:-19000}
 mkdir -p "$RUN/tmp" "$RUN/nginx/tmp"

@@ -227,7 +227,7 @@ namespace SyraRia.Tests
         public void UpdateTicket_ActualizaElTicket_AunqueElCorreoAlCreadorNoSalga()
         {
             var ticket = DatosTickets.Ticket(d.IdC, 1, 1, null);
-            var log = Path.Combine(Raiz, "001_SyraRiaApi", "App_Data", "Logs", "SyraRia.log");
+            var log = Path.Combine(Raiz, "SyraRia.Api", "App_Data", "Logs", "SyraRia.log");
             var antes = File.Exists(log) ? File.ReadAllText(log).Length : 0;
             Guardar("UpdateTicket", new { TickId = ticket, UserCreaId = d.IdC, CategoriaId = 3, TickTitulo = "Revisado", EstadoId = 2, UserAsignadoRut = DatosTickets.RutC, Activo = true });
             UnaFila("TBL_TICKETS WHERE TICK_ID = @p0 AND ESTADO_ID = 2 AND CAT_ID = 3 AND TICK_TITULO = 'Revisado' AND USU_ASIGNADO_RUT = @p1", ticket, DatosTickets.RutC);

@@ -120,7 +120,7 @@ namespace SyraRia.Tests
         [Fact]
         public void Configuracion_SinClaveDeServicio501_YSinLogNoRegistra()
         {
-            var webConfig = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "001_SyraRiaApi", "Web.config");
+            var webConfig = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "SyraRia.Api", "Web.config");
             var original = File.ReadAllText(webConfig);
             File.WriteAllText(webConfig, original
                 .Replace("<add key=\"SE_OBTENER_USUARIOS\" value=\"SE_OBTENER_USUARIOS\" />", "")

@@ -1,4 +1,4 @@
--- SyraRia database (MariaDB), read by the SQL Server contexts of 002_SyraRiaData through the
+-- SyraRia database (MariaDB), read by the SQL Server contexts of SyraRia.Data through the
 -- SqlServer.MariaDb stand-in. Load into an empty database: scripts/db.sh does it.
 -- Types follow what EF maps: nvarchar(max) LONGTEXT, nvarchar(n) VARCHAR(n), bit TINYINT(1),
 -- tinyint TINYINT UNSIGNED, int INT, bigint BIGINT, datetime DATETIME.
@@ -151,7 +151,7 @@ CREATE TABLE TBL_TICKETS_DOCUMENTOS (
     ACTIVO              TINYINT(1) NOT NULL
 );
 
--- States and categories of 003_SyraRiaSettings AttributesParametros
+-- States and categories of SyraRia.Settings AttributesParametros
 
 INSERT INTO TBL_TICKETS_ESTADOS (ES_ID, ES_NOMBRE, ES_DESCRIPCION, FECHA_CREACION, ACTIVO) VALUES
     (1, 'Abierto', 'Ticket abierto', NOW(), 1),
