@@ -52,11 +52,8 @@ public class ApiLog: IEntity
     public string? UrlPath { get; set; }
 
     public string? UHash { get; set; }
-    /// <summary>
-    /// Id is a non-nullable long, so the null-forgiving operator has no effect.
-    /// </summary>
     public object[] GetKey()    
     {
-         return new object[] { Id! };
+         return new object[] { Id };
     }
 }

@@ -46,6 +46,6 @@ public class ApiServicio: IEntity
     public virtual ICollection<ApiUsuarioServicio> ApiUsuarioServicios { get; set; }
     public object[] GetKey()    
     {
-         return new object[] { Id! };
+         return new object[] { Id };
     }
 }

@@ -30,6 +30,6 @@ public class ApiUsuarioServicio: IEntity
     public virtual ApiServicio? Servicio { get; set; }
     public object[] GetKey()    
     {
-         return new object[] { Id! };
+         return new object[] { Id };
     }
 }
