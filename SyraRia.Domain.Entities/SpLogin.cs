@@ -33,9 +33,6 @@ public class SpLogin: IEntity
     public DateTime? FechaModificacion { get; set; }
     [Column("ACTIVO")]
     public bool Activo { get; set; }
-    /// <summary>
-    /// One-element key array in the IEntity convention, holding the boxed UsuId.
-    /// </summary>
     public object[] GetKey()    
     {
         return new object[] { UsuId };

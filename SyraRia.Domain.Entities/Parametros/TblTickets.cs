@@ -33,9 +33,6 @@ public class TblTickets: IEntity
     public DateTime? FechaCreacion { get; set; }
     [Column("ACTIVO")]
     public bool Activo { get; set; }
-    /// <summary>
-    /// Key array with the boxed TickId.
-    /// </summary>
     public object[] GetKey()    
     {
         return new object[] { TickId };

@@ -25,9 +25,6 @@ public class ITblAdmUsuariosRol: IEntity
     [Column("ACTIVO")]
     public bool Activo { get; set; }
     
-    /// <summary>
-    /// Key array with the boxed RolId as its only element.
-    /// </summary>
     public object[] GetKey()    
     {
         return new object[] { RolId };
