@@ -64,9 +64,7 @@ namespace SyraRia.Domain.Services
             {
                 TraceManager.Instance.TraceInfo(RalridexMessages.TraceInicioEjecucion + "->" + _appConnect);
 
-                var response = _parametrosRepository.GetTickets();
-
-                return response;
+                return _parametrosRepository.GetTickets();
             }
             catch (Exception ex)
             {
@@ -94,9 +92,7 @@ namespace SyraRia.Domain.Services
             {
                 TraceManager.Instance.TraceInfo(RalridexMessages.TraceInicioEjecucion + "->" + _appConnect);
 
-                var response = _parametrosRepository.GetCategoriasTickets();
-
-                return response;
+                return _parametrosRepository.GetCategoriasTickets();
             }
             catch (Exception ex)
             {
@@ -118,9 +114,7 @@ namespace SyraRia.Domain.Services
             {
                 TraceManager.Instance.TraceInfo(RalridexMessages.TraceInicioEjecucion + "->" + _appConnect);
 
-                var response = _parametrosRepository.GetDetallesTickets();
-
-                return response;
+                return _parametrosRepository.GetDetallesTickets();
             }
             catch (Exception ex)
             {
@@ -142,9 +136,7 @@ namespace SyraRia.Domain.Services
             {
                 TraceManager.Instance.TraceInfo(RalridexMessages.TraceInicioEjecucion + "->" + _appConnect);
 
-                var response = _parametrosRepository.GetDetallesDocumentos();
-
-                return response;
+                return _parametrosRepository.GetDetallesDocumentos();
             }
             catch (Exception ex)
             {
@@ -166,9 +158,7 @@ namespace SyraRia.Domain.Services
             {
                 TraceManager.Instance.TraceInfo(RalridexMessages.TraceInicioEjecucion + "->" + _appConnect);
 
-                var response = _parametrosRepository.GetEstadosTickets();
-
-                return response;
+                return _parametrosRepository.GetEstadosTickets();
             }
             catch (Exception ex)
             {
@@ -200,9 +190,7 @@ namespace SyraRia.Domain.Services
 
                 // The string id is converted inside the predicate, so ToInt32 runs once for each
                 // ticket compared, not once per call.
-                var response = _parametrosRepository.GetTickets().FirstOrDefault(x => x.TickId == id.ToInt32());
-
-                return response;
+                return _parametrosRepository.GetTickets().FirstOrDefault(x => x.TickId == id.ToInt32());
             }
             catch (Exception ex)
             {
@@ -231,9 +219,7 @@ namespace SyraRia.Domain.Services
 
                 // Keeps every document row whose TicketId equals id, so a ticket can yield zero,
                 // one or many documents.
-                var response = _parametrosRepository.GetDocumentoTicket().Where(x => x.TicketId == id);
-
-                return response;
+                return _parametrosRepository.GetDocumentoTicket().Where(x => x.TicketId == id);
             }
             catch (Exception ex)
             {
@@ -258,9 +244,7 @@ namespace SyraRia.Domain.Services
             {
                 TraceManager.Instance.TraceInfo(RalridexMessages.TraceInicioEjecucion + "->" + _appConnect);
 
-                var response = _parametrosRepository.GetDocumentos().FirstOrDefault(x => x.DocumentoId == id);
-
-                return response;
+                return _parametrosRepository.GetDocumentos().FirstOrDefault(x => x.DocumentoId == id);
             }
             catch (Exception ex)
             {
@@ -288,9 +272,7 @@ namespace SyraRia.Domain.Services
 
                 // Deferred filter. The id conversion and the comparison both run during the
                 // caller's enumeration, not inside this try block.
-                var response = _parametrosRepository.GetTickets().Where(x => x.UserCreaId == id.ToInt32());
-
-                return response;
+                return _parametrosRepository.GetTickets().Where(x => x.UserCreaId == id.ToInt32());
             }
             catch (Exception ex)
             {
@@ -316,9 +298,7 @@ namespace SyraRia.Domain.Services
             {
                 TraceManager.Instance.TraceInfo(RalridexMessages.TraceInicioEjecucion + "->" + _appConnect);
 
-                var response = _parametrosRepository.GetDetallesTickets().Where(x => x.TicketId == id.ToInt32());
-
-                return response;
+                return _parametrosRepository.GetDetallesTickets().Where(x => x.TicketId == id.ToInt32());
             }
             catch (Exception ex)
             {
@@ -344,9 +324,7 @@ namespace SyraRia.Domain.Services
             {
                 TraceManager.Instance.TraceInfo(RalridexMessages.TraceInicioEjecucion + "->" + _appConnect);
 
-                var response = _parametrosRepository.GetTickets().Where(x => x.CategoriaId == id.ToInt32());
-
-                return response;
+                return _parametrosRepository.GetTickets().Where(x => x.CategoriaId == id.ToInt32());
             }
             catch (Exception ex)
             {
@@ -371,9 +349,7 @@ namespace SyraRia.Domain.Services
             {
                 TraceManager.Instance.TraceInfo(RalridexMessages.TraceInicioEjecucion + "->" + _appConnect);
 
-                var response = _parametrosRepository.GetTickets().Where(x => x.EstadoId == id.ToInt32());
-
-                return response;
+                return _parametrosRepository.GetTickets().Where(x => x.EstadoId == id.ToInt32());
             }
             catch (Exception ex)
             {
@@ -402,10 +378,8 @@ namespace SyraRia.Domain.Services
                 var infoUsu = _usuariosRepository.GetUsuarios().Where(x => x.UsuId == id.ToInt32()).FirstOrDefault();
 
                 // Paso 2: Obtener los tickets en relacion del usu Rut
-                var response = _parametrosRepository.GetTickets().Where(x => x.UserAsignadoRut == infoUsu.UsuRut).ToList();
-
                 // ToList runs the Rut comparison here, so an unknown user is caught below and gives null.
-                return response;
+                return _parametrosRepository.GetTickets().Where(x => x.UserAsignadoRut == infoUsu.UsuRut).ToList();
             }
             catch (Exception ex)
             {
@@ -530,9 +504,7 @@ namespace SyraRia.Domain.Services
             {
                 TraceManager.Instance.TraceInfo(RalridexMessages.TraceInicioEjecucion + "->" + _appConnect);
 
-                var response = _parametrosRepository.GetCountAllTicketsCreados(rut);
-
-                return response;
+                return _parametrosRepository.GetCountAllTicketsCreados(rut);
             }
             catch (Exception ex)
             {
@@ -562,10 +534,8 @@ namespace SyraRia.Domain.Services
                 var infoUsu = _usuariosRepository.GetUsuarioByRut(rut);
 
                 // Paso 2: Obtener tickets por ID de usuario que Crea el Ticket
-                var response = _parametrosRepository.GetTickets().Where(x => x.UserCreaId == infoUsu.UsuId).ToList();
-
                 // ToList runs the UserCreaId comparison here, so an unknown rut is caught below and gives null.
-                return response;
+                return _parametrosRepository.GetTickets().Where(x => x.UserCreaId == infoUsu.UsuId).ToList();
             }
             catch (Exception ex)
             {
@@ -591,9 +561,7 @@ namespace SyraRia.Domain.Services
             {
                 TraceManager.Instance.TraceInfo(RalridexMessages.TraceInicioEjecucion + "->" + _appConnect);
 
-                var response = _parametrosRepository.GetCountAsignadosTicketsCreados(rut);
-
-                return response;
+                return _parametrosRepository.GetCountAsignadosTicketsCreados(rut);
             }
             catch (Exception ex)
             {
@@ -623,9 +591,7 @@ namespace SyraRia.Domain.Services
                 var infoUsu = _usuariosRepository.GetUsuarioByRut(rut);
 
                 // Paso 2: Obtener tickets asignados al Rut del usuario
-                var response = _parametrosRepository.GetTickets().Where(x => x.UserAsignadoRut == infoUsu.UsuRut).ToList();
-
-                return response;
+                return _parametrosRepository.GetTickets().Where(x => x.UserAsignadoRut == infoUsu.UsuRut).ToList();
             }
             catch (Exception ex)
             {
@@ -650,9 +616,7 @@ namespace SyraRia.Domain.Services
             {
                 TraceManager.Instance.TraceInfo(RalridexMessages.TraceInicioEjecucion + "->" + _appConnect);
 
-                var response = _parametrosRepository.GetCountTicketsEstadiUsuAsignado(rut, idEstado);
-
-                return response;
+                return _parametrosRepository.GetCountTicketsEstadiUsuAsignado(rut, idEstado);
             }
             catch (Exception ex)
             {
@@ -678,9 +642,7 @@ namespace SyraRia.Domain.Services
             {
                 TraceManager.Instance.TraceInfo(RalridexMessages.TraceInicioEjecucion + "->" + _appConnect);
 
-                var response = _parametrosRepository.GetTicketsEstadoAsignados(rut, idEstado);
-
-                return response;
+                return _parametrosRepository.GetTicketsEstadoAsignados(rut, idEstado);
             }
             catch (Exception ex)
             {
@@ -705,9 +667,7 @@ namespace SyraRia.Domain.Services
             {
                 TraceManager.Instance.TraceInfo(RalridexMessages.TraceInicioEjecucion + "->" + _appConnect);
 
-                var response = _parametrosRepository.GetCountTicketsCategoriaUsuAsignado(rut, idCategoria);
-
-                return response;
+                return _parametrosRepository.GetCountTicketsCategoriaUsuAsignado(rut, idCategoria);
             }
             catch (Exception ex)
             {
@@ -732,9 +692,7 @@ namespace SyraRia.Domain.Services
             {
                 TraceManager.Instance.TraceInfo(RalridexMessages.TraceInicioEjecucion + "->" + _appConnect);
 
-                var response = _parametrosRepository.GetTicketsCategoriaAsignados(rut, idCategoria);
-
-                return response;
+                return _parametrosRepository.GetTicketsCategoriaAsignados(rut, idCategoria);
             }
             catch (Exception ex)
             {
@@ -758,9 +716,7 @@ namespace SyraRia.Domain.Services
             {
                 TraceManager.Instance.TraceInfo(RalridexMessages.TraceInicioEjecucion + "->" + _appConnect);
 
-                var response = _parametrosRepository.GetCountTicketsEstado(idEstado);
-
-                return response;
+                return _parametrosRepository.GetCountTicketsEstado(idEstado);
             }
             catch (Exception ex)
             {
@@ -785,9 +741,7 @@ namespace SyraRia.Domain.Services
             {
                 TraceManager.Instance.TraceInfo(RalridexMessages.TraceInicioEjecucion + "->" + _appConnect);
 
-                var response = _parametrosRepository.GetTicketsEstado(idEstado);
-
-                return response;
+                return _parametrosRepository.GetTicketsEstado(idEstado);
             }
             catch (Exception ex)
             {
@@ -812,9 +766,7 @@ namespace SyraRia.Domain.Services
             {
                 TraceManager.Instance.TraceInfo(RalridexMessages.TraceInicioEjecucion + "->" + _appConnect);
 
-                var response = _parametrosRepository.GetCountTicketsCategoria(idCategoria);
-
-                return response;
+                return _parametrosRepository.GetCountTicketsCategoria(idCategoria);
             }
             catch (Exception ex)
             {
@@ -839,9 +791,7 @@ namespace SyraRia.Domain.Services
             {
                 TraceManager.Instance.TraceInfo(RalridexMessages.TraceInicioEjecucion + "->" + _appConnect);
 
-                var response = _parametrosRepository.GetTicketsCategoria(idCategoria);
-
-                return response;
+                return _parametrosRepository.GetTicketsCategoria(idCategoria);
             }
             catch (Exception ex)
             {
