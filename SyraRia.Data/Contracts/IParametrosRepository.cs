@@ -40,10 +40,7 @@ namespace SyraRia.Data.Contracts
         TblEstadosTickets Add(TblEstadosTickets estado);
         TblEstadosTickets Update(TblEstadosTickets estado);
 
-        /// <summary>
-        /// The parameter is named estado here too, although it carries documents.
-        /// </summary>
-        TblTicketsDocumentos Add(TblTicketsDocumentos estado);
-        TblDetalleDocumento Add(TblDetalleDocumento estado);
+        TblTicketsDocumentos Add(TblTicketsDocumentos documento);
+        TblDetalleDocumento Add(TblDetalleDocumento documento);
     }
 }
