@@ -34,18 +34,14 @@ namespace SyraRia.Data.Repositories.Login
         /// <returns></returns>
         public SpLogin LoginApp(string email)
         {
-            SpLogin vista = null;
-
             try
             {
                 TraceManager.Instance.TraceInfo("LoginApp" + RalridexMessages.TraceInicioEjecucion);
 
                 // The e-mail goes as a parameter, so its text is never spliced into the SQL.
-                vista = Context.Database.SqlQuery<SpLogin>(
+                return Context.Database.SqlQuery<SpLogin>(
                        "SP_LOGIN @EMAIL", new SqlParameter("@EMAIL", email)
                    ).FirstOrDefault();
-
-                return vista;
             }
             catch (Exception ex)
             {
