@@ -21,8 +21,8 @@ namespace SyraRia.Data.Contracts
         TblTickets Update(TblTickets ticket);
         TblTicketsDetalle Add(TblTicketsDetalle ticket);
         /// <summary>
-        /// Counts take the rut and optional status or category id; each count has a matching list
-        /// method with the same filter.
+        /// Counts filter by rut, by status or category id, or by both; each count by status or
+        /// category has a matching list method with the same filter.
         /// </summary>
         int GetCountAllTicketsCreados(string rut);
         int GetCountAsignadosTicketsCreados(string rut);

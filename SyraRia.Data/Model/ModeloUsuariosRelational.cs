@@ -30,8 +30,8 @@ namespace SyraRia.Data.Model
         public virtual DbSet<TblTicketsDocumentos> TblTicketsDocumentos { get; set; }
 
         /// <summary>
-        /// Each key is set by hand because these property names don't follow EF's Id or ClassNameId
-        /// convention.
+        /// Each key is set by hand, since most of these property names don't follow EF's Id or
+        /// ClassNameId convention.
         /// </summary>
         protected override void OnModelCreating(DbModelBuilder modelBuilder)
         {

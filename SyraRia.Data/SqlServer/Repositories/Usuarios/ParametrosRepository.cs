@@ -51,9 +51,8 @@ namespace SyraRia.Data.SqlServer.Repositories.Usuarios
                 TraceInfo("Repositories GetTickets" +
                           RalridexMessages.TraceInicioEjecucion);
 
-                // The sequence comes straight from GetAll and is not materialized here. Whether it
-                // is still enumerable after the Dispose in the finally block depends on what
-                // GetAll returns.
+                // The sequence comes straight from GetAll, which materializes it with ToList, so it
+                // is still enumerable after the Dispose in the finally block.
                 rmValue = new ReadRepository<TblTickets>(
                         _modeloUsuariosRelational)
                     .GetAll();
