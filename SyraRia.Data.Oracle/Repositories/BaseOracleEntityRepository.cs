@@ -389,7 +389,7 @@ namespace SyraRia.Data.Repositories
                 TraceInfo(string.Format("{0}({1})", "SE_SAVE_TABLA_SISTEMA", operacion) + RalridexMessages.InicioAsignaParametros);
                 // The whole entity is serialized, with the same date pattern as the conditions,
                 // and sent as INFORMATION.
-                var sqlCondition = EntityHelper.ToJson(entity, "dd-MM-yyyy HH:mm:ss");
+                var sqlInformation = EntityHelper.ToJson(entity, "dd-MM-yyyy HH:mm:ss");
 
                 SqlStoreProcedure sqlSP = new SqlStoreProcedure(amsKey);
 
@@ -397,7 +397,7 @@ namespace SyraRia.Data.Repositories
                 {
 					// INPUT
 					{ "FLAG_OPERACION", operacion , 10, ParameterDirection.Input},
-					{ "INFORMATION", sqlCondition, sqlCondition.Length, ParameterDirection.Input, true }
+					{ "INFORMATION", sqlInformation, sqlInformation.Length, ParameterDirection.Input, true }
                 };
 
                 // OUTPUT
@@ -445,7 +445,7 @@ namespace SyraRia.Data.Repositories
             try
             {
                 TraceInfo(string.Format("{0}({1})", setting, operacion) + RalridexMessages.InicioAsignaParametros);
-                var sqlCondition = EntityHelper.ToJson(entity, "dd-MM-yyyy HH:mm:ss");
+                var sqlInformation = EntityHelper.ToJson(entity, "dd-MM-yyyy HH:mm:ss");
 
                 SqlStoreProcedure sqlSP = new SqlStoreProcedure(amsKey);
 
@@ -453,7 +453,7 @@ namespace SyraRia.Data.Repositories
                 {
 					// INPUT
 					{ "FLAG_OPERACION", operacion , 1000, ParameterDirection.Input},
-					{ "INFORMATION", sqlCondition, sqlCondition.Length, ParameterDirection.Input, true }
+					{ "INFORMATION", sqlInformation, sqlInformation.Length, ParameterDirection.Input, true }
                 };
 
                 // OUTPUT
