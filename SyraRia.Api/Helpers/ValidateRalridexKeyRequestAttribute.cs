@@ -17,14 +17,14 @@ namespace SyraRia.Api.Helpers
         /// <summary>
         /// Claves de configuración
         /// </summary>
-        private string _implementation;
+        private string _nombreClaveServicio;
         /// <summary>
         /// Metodo de para validar ciertos datos de entrada de la WebApi
         /// </summary>
         /// <param name="nombreClaveServicio"> Claves de configuración </param>
         public ValidateRalridexKeyRequestAttribute(string nombreClaveServicio)
         {
-            _implementation = nombreClaveServicio;
+            _nombreClaveServicio = nombreClaveServicio;
 
         }
         /// <summary>
@@ -34,7 +34,7 @@ namespace SyraRia.Api.Helpers
         public override void OnActionExecuting(HttpActionContext actionContext)
         {
 
-            if (!AppSettingsHelper.Exists(_implementation))
+            if (!AppSettingsHelper.Exists(_nombreClaveServicio))
             {
 
                 actionContext.Response = actionContext.Request.CreateErrorResponse(HttpStatusCode.NotImplemented,
