@@ -2,8 +2,8 @@ namespace SyraRia.Settings
 {
     /// <summary>
     /// Names of configuration entries and stored procedures. Except for the "Authorization" and
-    /// "Bearer " literals, these constants hold the keys used for lookups, not the settings'
-    /// values.
+    /// "Bearer " literals and the APP_CONNECTION values, these constants hold the keys used for
+    /// lookups, not the settings' values.
     /// </summary>
     public static class AppKeySettings
     {
