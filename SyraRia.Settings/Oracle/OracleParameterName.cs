@@ -1228,7 +1228,7 @@ namespace SyraRia.Settings.Oracle
         public const string P_PERIODO = "P_PERIODO";
         /// <summary>
         /// Lowercase value. Where names are matched case-sensitively, this must stay lowercase, as
-        /// must iPER_PROCESO, iID_ISAPRE and the p_in_* and v_LISTA_* members below.
+        /// must the p_in_* members below; iPER_PROCESO, iID_ISAPRE and v_LISTA_* keep their mixed case.
         /// </summary>
         public const string oflag = "oflag";
         public const string iPER_PROCESO = "iPER_PROCESO";
