@@ -8,8 +8,6 @@ using SyraRia.Applications.DTO;
 using SyraRia.Applications.DTO.Api;
 using SyraRia.Domain.Entities.Api;
 using SyraRia.Common;
-using System.Collections.Generic;
-
 
 namespace SyraRia.Applications.Implementation.Api
 {
