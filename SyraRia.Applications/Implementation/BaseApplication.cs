@@ -10,7 +10,6 @@ namespace SyraRia.Applications.Implementation
   public class BaseApplication : IDisposable
   {
     private bool disposedValue;
-    private readonly IDisposable _dispose;
 
     public static void TraceDebug(string message)
     {
@@ -46,7 +45,7 @@ namespace SyraRia.Applications.Implementation
     {
       this.Dispose(true);
       // Suppressing finalization stops the finalizer from running Dispose(false) later.
-      GC.SuppressFinalize((object) this);
+      GC.SuppressFinalize(this);
     }
 
     ~BaseApplication()
