@@ -8,12 +8,12 @@ namespace SyraRia.Applications.Profiler
     {
         public static MapperConfiguration Initialize()
         {
-            MapperConfiguration mapperConfiguration = new MapperConfiguration((System.Action<IMapperConfigurationExpression>)(config =>
+            MapperConfiguration mapperConfiguration = new MapperConfiguration(config =>
             {
                 // Null source collections stay null instead of becoming empty.
-                config.AllowNullCollections = new bool?(true);
+                config.AllowNullCollections = true;
                 config.AddProfile<ApiProfile>();
-            }));
+            });
             try
             {
                 // Throws on the first unmapped destination member, so bad mappings fail at startup
