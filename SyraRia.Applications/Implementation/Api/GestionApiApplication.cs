@@ -43,8 +43,8 @@ namespace SyraRia.Applications.Implementation.Api
 
 		public IEnumerable<ApiLogReadDTO> GetLogsApi()
 		{
-			var apiUsuarios = _apiLogRepository.GetAll();
-			return _mapper.Map<IEnumerable<ApiLogReadDTO>>(apiUsuarios);
+			var apiLogs = _apiLogRepository.GetAll();
+			return _mapper.Map<IEnumerable<ApiLogReadDTO>>(apiLogs);
 		}
 
 		public void AddLog(ApiLogCreateDTO dto)
@@ -104,9 +104,9 @@ namespace SyraRia.Applications.Implementation.Api
 			{
 				var usuario = _apiUsuarioRepository.GetByAttributes(x => x.Activo == 1 && x.KeyAccess.ToUpper().Equals(keyAccess.ToUpper()) && x.Nombre.ToUpper().Equals(userName.ToUpper()));
 				var servicios = usuario.ApiUsuarioServicios.Where(servicio => servicio.ServicioId != null).ToList();
-				foreach (ApiUsuarioServicio apiUsuario in servicios)
+				foreach (ApiUsuarioServicio usuarioServicio in servicios)
 				{
-					ApiServicio servicio = _apiServicioRepository.GetBy(apiUsuario.ServicioId);
+					ApiServicio servicio = _apiServicioRepository.GetBy(usuarioServicio.ServicioId);
 					if (servicio != null && !serviciosAccion.ContainsKey(servicio.Id))
 					{
 						serviciosAccion.Add(servicio.Id, servicio.Accion);
@@ -124,7 +124,7 @@ namespace SyraRia.Applications.Implementation.Api
 		public void SaveApiUsuarioToken(DateTime fechaExpiracion, string token, string userName, string keyAccess)
 		{
 			ApiUsuario apiUsuario = _apiUsuarioRepository.GetByAttributes(x => x.Activo == 1 && x.KeyAccess.Equals(keyAccess) && x.Nombre.Equals(userName));
-			var DTO = new ApiUsuarioToken()
+			var apiUsuarioToken = new ApiUsuarioToken()
 			{
 				FechaCreacion = DateTime.Now,
 				FechaExpiracion = fechaExpiracion,
@@ -132,7 +132,7 @@ namespace SyraRia.Applications.Implementation.Api
 				UsuarioId = apiUsuario.Id,
 				Activo = 1
 			};
-			_apiUsuarioTokenRepository.Save(DTO);
+			_apiUsuarioTokenRepository.Save(apiUsuarioToken);
 			_apiUsuarioTokenRepository.Commit();
 			_apiLogRepository.Dispose();
 		}
