@@ -299,9 +299,9 @@ namespace SyraRia.Applications.Implementation
             {
                 TraceInfo("App " + MethodBase.GetCurrentMethod().Name + RalridexMessages.TraceInicioEjecucion);
 
-                var idp = SecurityHelper.DecryptString(id.IdConsulta);
+                var idTicket = SecurityHelper.DecryptString(id.IdConsulta);
 
-                var solicitud = _parametrosApiServices.GetTicketById(idp);
+                var solicitud = _parametrosApiServices.GetTicketById(idTicket);
 
                 if (solicitud != null)
                 {
@@ -350,9 +350,9 @@ namespace SyraRia.Applications.Implementation
             {
                 TraceInfo("App " + MethodBase.GetCurrentMethod().Name + RalridexMessages.TraceInicioEjecucion);
 
-                var idp = SecurityHelper.DecryptString(id.IdConsulta).ToInt32();
+                var idTicket = SecurityHelper.DecryptString(id.IdConsulta).ToInt32();
 
-                var solicitud = _parametrosApiServices.GetDocumentoTicketById(idp);
+                var solicitud = _parametrosApiServices.GetDocumentoTicketById(idTicket);
 
                 var listFinal = new List<DocumentoFullReadDto>();
 
@@ -677,9 +677,9 @@ namespace SyraRia.Applications.Implementation
             {
                 TraceInfo("App " + MethodBase.GetCurrentMethod().Name + RalridexMessages.TraceInicioEjecucion);
 
-                var obj = _mapper.Map<TblTickets>(ticket.InfoTicket);
+                var nuevoTicket = _mapper.Map<TblTickets>(ticket.InfoTicket);
 
-                var solicitud = _parametrosApiServices.Add(obj);
+                var solicitud = _parametrosApiServices.Add(nuevoTicket);
                 if (solicitud != null)
                 {
                     respuesta.Data = solicitud;
@@ -700,7 +700,7 @@ namespace SyraRia.Applications.Implementation
                             Directory.CreateDirectory(Path.Combine(serverPath, "ArchivosSubidos").Replace('\\', Path.DirectorySeparatorChar));
                             File.WriteAllBytes(Path.Combine(serverPath, pathFile), fileBytes);
 
-                            var obj2 = new TblDetalleDocumento
+                            var detalleDocumento = new TblDetalleDocumento
                             {
                                 DocumentoNombreOriginal = item.NombreArchivo,
                                 DocumentoNombreModificado = fileNameModified,
@@ -711,31 +711,31 @@ namespace SyraRia.Applications.Implementation
                                 Activo = true
                             };
 
-                            var resp = SaveDocumento(obj2);
+                            var respDocumento = SaveDocumento(detalleDocumento);
 
-                            if (resp.Data != null)
+                            if (respDocumento.Data != null)
                             {
-                                var obj3 = new TblTicketsDocumentos
+                                var documentoTicket = new TblTicketsDocumentos
                                 {
                                     TicketId = solicitud.TickId,
-                                    IdDocumentoInformacion = resp.Data.DocumentoId.Value,
+                                    IdDocumentoInformacion = respDocumento.Data.DocumentoId.Value,
                                     DocumentoNombre = fileNameModified,
                                     IdUserCrea = solicitud.UserCreaId,
                                     FechaCreacion = DateTime.Now,
                                     Activo = true
                                 };
 
-                                var resp2 = SaveDocumentoTicket(obj3);
-                                if (resp2.Data == null)
+                                var respDocumentoTicket = SaveDocumentoTicket(documentoTicket);
+                                if (respDocumentoTicket.Data == null)
                                 {
                                     TraceInfo("App " + "SaveDocumentoTicket" + RalridexMessages.TraceFinEjecucion);
                                     TraceInfo("Falló el almacenado en la BD");
-                                    respuesta.Information = resp2.Information;
+                                    respuesta.Information = respDocumentoTicket.Information;
                                 }
                             }
                             else
                             {
-                                respuesta.Information = resp.Information;
+                                respuesta.Information = respDocumento.Information;
                             }
                         }
                     }
@@ -881,9 +881,9 @@ namespace SyraRia.Applications.Implementation
             {
                 TraceInfo("App ActualizarTicket" + RalridexMessages.TraceInicioEjecucion);
 
-                var obj = _mapper.Map<TblTickets>(ticket);
+                var actuTicket = _mapper.Map<TblTickets>(ticket);
 
-                var solicitud = _parametrosApiServices.Update(obj);
+                var solicitud = _parametrosApiServices.Update(actuTicket);
                 if (solicitud != null)
                 {
                     var userCreaTicket = _usuariosApiServices.GetUsuarios().Where(x => x.UsuId == solicitud.UserCreaId).FirstOrDefault();
@@ -972,7 +972,7 @@ namespace SyraRia.Applications.Implementation
                 //Obtenemos el admin que hizo el movimiento
                 var adminUsuario = _usuariosApiServices.GetUsuarios().Where(x => x.UsuId == ticket.UserCreaId).FirstOrDefault();
 
-                var obj = new TblTicketsDetalle
+                var nuevoDetalle = new TblTicketsDetalle
                 {
                     TicketId = ticket.TicketId,
                     UserCreaRut = adminUsuario.UsuRut,
@@ -982,7 +982,7 @@ namespace SyraRia.Applications.Implementation
                     Activo = true
                 };
 
-                var solicitud = _parametrosApiServices.Add(obj);
+                var solicitud = _parametrosApiServices.Add(nuevoDetalle);
                 if (solicitud != null)
                 {
                     respuesta.Data = solicitud;
@@ -1364,7 +1364,7 @@ namespace SyraRia.Applications.Implementation
             {
                 TraceInfo("App " + MethodBase.GetCurrentMethod().Name + RalridexMessages.TraceInicioEjecucion);
 
-                var obj = new TblTicketsCategorias
+                var nuevaCategoria = new TblTicketsCategorias
                 {
                     CatId = categoria.CatId,
                     CatNombre = categoria.CatNombre,
@@ -1372,7 +1372,7 @@ namespace SyraRia.Applications.Implementation
                     Activo = true
                 };
 
-                var solicitud = _parametrosApiServices.Add(obj);
+                var solicitud = _parametrosApiServices.Add(nuevaCategoria);
                 if (solicitud != null)
                 {
                     respuesta.Data = solicitud;
@@ -1421,7 +1421,7 @@ namespace SyraRia.Applications.Implementation
             {
                 TraceInfo("App " + MethodBase.GetCurrentMethod().Name + RalridexMessages.TraceInicioEjecucion);
 
-                var obj = new TblTicketsCategorias
+                var actuCategoria = new TblTicketsCategorias
                 {
                     Id = categoria.Id,
                     CatId = categoria.CatId,
@@ -1431,7 +1431,7 @@ namespace SyraRia.Applications.Implementation
                     Activo = categoria.Activo
                 };
 
-                var solicitud = _parametrosApiServices.Update(obj);
+                var solicitud = _parametrosApiServices.Update(actuCategoria);
                 if (solicitud != null)
                 {
                     respuesta.Data = solicitud;
@@ -1480,7 +1480,7 @@ namespace SyraRia.Applications.Implementation
             {
                 TraceInfo("App " + MethodBase.GetCurrentMethod().Name + RalridexMessages.TraceInicioEjecucion);
 
-                var obj = new TblEstadosTickets
+                var nuevoEstado = new TblEstadosTickets
                 {
                     EstadoId = estado.EstadoId,
                     EstadoNombre = estado.EstadoNombre,
@@ -1489,7 +1489,7 @@ namespace SyraRia.Applications.Implementation
                     Activo = true
                 };
 
-                var solicitud = _parametrosApiServices.Add(obj);
+                var solicitud = _parametrosApiServices.Add(nuevoEstado);
                 if (solicitud != null)
                 {
                     respuesta.Data = solicitud;
@@ -1538,7 +1538,7 @@ namespace SyraRia.Applications.Implementation
             {
                 TraceInfo("App " + MethodBase.GetCurrentMethod().Name + RalridexMessages.TraceInicioEjecucion);
 
-                var obj = new TblEstadosTickets
+                var actuEstado = new TblEstadosTickets
                 {
                     Id = estado.Id,
                     EstadoId = estado.EstadoId,
@@ -1549,7 +1549,7 @@ namespace SyraRia.Applications.Implementation
                     Activo = estado.Activo
                 };
 
-                var solicitud = _parametrosApiServices.Update(obj);
+                var solicitud = _parametrosApiServices.Update(actuEstado);
                 if (solicitud != null)
                 {
                     respuesta.Data = solicitud;
