@@ -1198,10 +1198,10 @@ namespace SyraRia.Applications.Implementation
                 var listadoInformatica = _parametrosApiServices.GetTicketsPorCategoria(AttributesParametros.DiccionarioCategoriasTickets["Informatica"]);
                 var listadoRedes = _parametrosApiServices.GetTicketsPorCategoria(AttributesParametros.DiccionarioCategoriasTickets["Redes"]);
                 var listadoRRHH = _parametrosApiServices.GetTicketsPorCategoria(AttributesParametros.DiccionarioCategoriasTickets["RRHH"]);
-                var cantGeneral = _parametrosApiServices.GetAllTickets().Count(x => x.UserAsignadoRut != null);
-                var LTAG = _parametrosApiServices.GetAllTickets().Where(x => x.UserAsignadoRut != null);
-                var cantGeneralNoAsig = _parametrosApiServices.GetAllTickets().Count(x => x.UserAsignadoRut == null);
-                var LTNAG = _parametrosApiServices.GetAllTickets().Where(x => x.UserAsignadoRut == null);
+                var cantAsignadosGeneral = _parametrosApiServices.GetAllTickets().Count(x => x.UserAsignadoRut != null);
+                var listadoAsignadosGeneral = _parametrosApiServices.GetAllTickets().Where(x => x.UserAsignadoRut != null);
+                var cantNoAsignadosGeneral = _parametrosApiServices.GetAllTickets().Count(x => x.UserAsignadoRut == null);
+                var listadoNoAsignadosGeneral = _parametrosApiServices.GetAllTickets().Where(x => x.UserAsignadoRut == null);
 
                 var resp = new AnaliticasTicketsGeneralReadDto()
                 {
@@ -1211,16 +1211,16 @@ namespace SyraRia.Applications.Implementation
                     CantidadInformatica = cntInformatica,
                     CantidadRedes = cntRedes,
                     CantidadRecursosHumanos = cntRRHH,
-                    CantidadTicketAsignadosGeneral = cantGeneral,
-                    CantidadTicketNoAsignadosGeneral = cantGeneralNoAsig,
+                    CantidadTicketAsignadosGeneral = cantAsignadosGeneral,
+                    CantidadTicketNoAsignadosGeneral = cantNoAsignadosGeneral,
                     ListadoTicketsAbiertos = listadoAbiertos,
                     ListadoTicketsCerrados = listadoCerrados,
                     ListadoTicketsEnProceso = listadoEnProceso,
                     ListadoTicketsInformatica = listadoInformatica,
                     ListadoTicketsRedes = listadoRedes,
                     ListadoTicketsRecursosHumanos = listadoRRHH,
-                    ListadoTicketsAsignadosGeneral = LTAG,
-                    ListadoTicketsNoAsignadosGeneral = LTNAG
+                    ListadoTicketsAsignadosGeneral = listadoAsignadosGeneral,
+                    ListadoTicketsNoAsignadosGeneral = listadoNoAsignadosGeneral
                 };
                 if (resp != null)
                 {
@@ -1283,14 +1283,14 @@ namespace SyraRia.Applications.Implementation
                 var listadoInformatica = _parametrosApiServices.GetTicketsPorCategoriaAsignadosUsu(rutDecrypt, AttributesParametros.DiccionarioCategoriasTickets["Informatica"]);
                 var listadoRedes = _parametrosApiServices.GetTicketsPorCategoriaAsignadosUsu(rutDecrypt, AttributesParametros.DiccionarioCategoriasTickets["Redes"]);
                 var listadoRRHH = _parametrosApiServices.GetTicketsPorCategoriaAsignadosUsu(rutDecrypt, AttributesParametros.DiccionarioCategoriasTickets["RRHH"]);
-                var cantGeneral = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Count();
-                var LTAG = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt);
-                var cantGeneralNoAsig = _parametrosApiServices.GetAllTickets().Count(x => x.UserAsignadoRut.ToString() == rutDecrypt);
-                var LTNAG = _parametrosApiServices.GetAllTickets().Where(x => x.UserAsignadoRut.ToString() == rutDecrypt);
-                var cantGeneralHecho = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Count(x => x.UserAsignadoRut == null);
-                var LTAHG = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Where(x => x.UserAsignadoRut == null);
-                var cantGeneralHechoAsign = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Count(x => x.UserAsignadoRut != null);
-                var LTAHAG = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Where(x => x.UserAsignadoRut != null);
+                var cantCreadosTrabajador = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Count();
+                var listadoCreadosTrabajador = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt);
+                var cantAsignadosTrabajador = _parametrosApiServices.GetAllTickets().Count(x => x.UserAsignadoRut.ToString() == rutDecrypt);
+                var listadoAsignadosTrabajador = _parametrosApiServices.GetAllTickets().Where(x => x.UserAsignadoRut.ToString() == rutDecrypt);
+                var cantCreadosCliente = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Count(x => x.UserAsignadoRut == null);
+                var listadoCreadosCliente = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Where(x => x.UserAsignadoRut == null);
+                var cantAsignadosCliente = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Count(x => x.UserAsignadoRut != null);
+                var listadoAsignadosCliente = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Where(x => x.UserAsignadoRut != null);
 
                 var resp = new AnaliticasTicketsGeneralReadDto()
                 {
@@ -1300,20 +1300,20 @@ namespace SyraRia.Applications.Implementation
                     CantidadInformatica = cntInformatica,
                     CantidadRedes = cntRedes,
                     CantidadRecursosHumanos = cntRRHH,
-                    CantidadTicketCreadoCliente=cantGeneralHecho,
-                    CantidadTicketAsignadosCliente= cantGeneralHechoAsign,
-                    CantidadTicketCreadosTrabajador = cantGeneral,
-                    CantidadTicketAsignadosTrabajador = cantGeneralNoAsig,
+                    CantidadTicketCreadoCliente=cantCreadosCliente,
+                    CantidadTicketAsignadosCliente= cantAsignadosCliente,
+                    CantidadTicketCreadosTrabajador = cantCreadosTrabajador,
+                    CantidadTicketAsignadosTrabajador = cantAsignadosTrabajador,
                     ListadoTicketsAbiertos = listadoAbiertos,
                     ListadoTicketsCerrados = listadoCerrados,
                     ListadoTicketsEnProceso = listadoEnProceso,
                     ListadoTicketsInformatica = listadoInformatica,
                     ListadoTicketsRedes = listadoRedes,
                     ListadoTicketsRecursosHumanos = listadoRRHH,
-                    ListadoTicketsCreadosCliente = LTAHG,
-                    ListadoTicketsAsignadosCliente = LTAHAG,
-                    ListadoTicketsCreadosTrabajador = LTAG,
-                    ListadoTicketsAsignadosTrabajador = LTNAG
+                    ListadoTicketsCreadosCliente = listadoCreadosCliente,
+                    ListadoTicketsAsignadosCliente = listadoAsignadosCliente,
+                    ListadoTicketsCreadosTrabajador = listadoCreadosTrabajador,
+                    ListadoTicketsAsignadosTrabajador = listadoAsignadosTrabajador
                 };
                 if (resp != null)
                 {
