@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 
 namespace SyraRia.Applications.DTO
 {
@@ -9,7 +10,7 @@ namespace SyraRia.Applications.DTO
             Information = new InformacionRetornoReadDto()
             {
                 Exceptions = null,
-                StatusCode = 200,
+                StatusCode = (int)HttpStatusCode.OK,
                 StatusDescription = "OK"
             };
         }

@@ -32,7 +32,7 @@ namespace SyraRia.Applications.Implementation.AccesoSistema
 			{
 				Information = new InformacionRetornoReadDto()
 				{
-					StatusCode = 200,
+					StatusCode = (int)HttpStatusCode.OK,
 					StatusDescription = HttpStatusCode.OK.ToString()
 				},
 				Data = null
