@@ -55,10 +55,7 @@ namespace SyraRia.Applications.Contracts
         RespuestaJsonReadDto<AnaliticasTicketsGeneralReadDto> ObtenerAnaliticaTicketsGeneralByRut(GetIdDto id);
         RespuestaJsonReadDto<TblTicketsCategorias> AgregarCategoria(CreateCategoriaDto categoria);
         RespuestaJsonReadDto<TblTicketsCategorias> ActualizarCategoria(UpdateCategoriaDto categoria);
-        /// <summary>
-        /// The parameter is named categoria but takes a state DTO.
-        /// </summary>
-        RespuestaJsonReadDto<TblEstadosTickets> AgregarEstado(CreateEstadoDto categoria);
-        RespuestaJsonReadDto<TblEstadosTickets> ActualizarEstado(UpdateEstadoDto categoria);
+        RespuestaJsonReadDto<TblEstadosTickets> AgregarEstado(CreateEstadoDto estado);
+        RespuestaJsonReadDto<TblEstadosTickets> ActualizarEstado(UpdateEstadoDto estado);
     }
 }
