@@ -21,7 +21,7 @@ namespace SyraRia.Applications.Contracts
         Task<RespuestaJsonReadDto<TblAdmUsuarios>> EnviarCorreoClave(CreateUsuarioDTO nuevoUsuario);
         RespuestaJsonReadDto<TblAdmUsuarios> ActualizarUsuario(UpdateUsuarioDTO nuevoUsuario);
         /// <summary>
-        /// Roles are returned through the ITblAdmUsuariosRol interface, not a concrete entity.
+        /// Roles are returned as ITblAdmUsuariosRol entities.
         /// </summary>
         RespuestaJsonReadDto<IEnumerable<ITblAdmUsuariosRol>> ObtenerRolUsuarios();
         RespuestaJsonReadDto<ITblAdmUsuariosRol> AgregarRolUsuario(CreateRolUsuarioDto rolUsuario);
