@@ -299,9 +299,9 @@ namespace SyraRia.Applications.Implementation
             {
                 TraceInfo("App " + MethodBase.GetCurrentMethod().Name + RalridexMessages.TraceInicioEjecucion);
 
-                var idp = SecurityHelper.DecryptString(id.IdConsulta);
+                var idTicket = SecurityHelper.DecryptString(id.IdConsulta);
 
-                var solicitud = _parametrosApiServices.GetTicketById(idp);
+                var solicitud = _parametrosApiServices.GetTicketById(idTicket);
 
                 if (solicitud != null)
                 {
@@ -350,9 +350,9 @@ namespace SyraRia.Applications.Implementation
             {
                 TraceInfo("App " + MethodBase.GetCurrentMethod().Name + RalridexMessages.TraceInicioEjecucion);
 
-                var idp = SecurityHelper.DecryptString(id.IdConsulta).ToInt32();
+                var idTicket = SecurityHelper.DecryptString(id.IdConsulta).ToInt32();
 
-                var solicitud = _parametrosApiServices.GetDocumentoTicketById(idp);
+                var solicitud = _parametrosApiServices.GetDocumentoTicketById(idTicket);
 
                 var listFinal = new List<DocumentoFullReadDto>();
 
@@ -677,9 +677,9 @@ namespace SyraRia.Applications.Implementation
             {
                 TraceInfo("App " + MethodBase.GetCurrentMethod().Name + RalridexMessages.TraceInicioEjecucion);
 
-                var obj = _mapper.Map<TblTickets>(ticket.InfoTicket);
+                var nuevoTicket = _mapper.Map<TblTickets>(ticket.InfoTicket);
 
-                var solicitud = _parametrosApiServices.Add(obj);
+                var solicitud = _parametrosApiServices.Add(nuevoTicket);
                 if (solicitud != null)
                 {
                     respuesta.Data = solicitud;
@@ -700,7 +700,7 @@ namespace SyraRia.Applications.Implementation
                             Directory.CreateDirectory(Path.Combine(serverPath, "ArchivosSubidos").Replace('\\', Path.DirectorySeparatorChar));
                             File.WriteAllBytes(Path.Combine(serverPath, pathFile), fileBytes);
 
-                            var obj2 = new TblDetalleDocumento
+                            var detalleDocumento = new TblDetalleDocumento
                             {
                                 DocumentoNombreOriginal = item.NombreArchivo,
                                 DocumentoNombreModificado = fileNameModified,
@@ -711,31 +711,31 @@ namespace SyraRia.Applications.Implementation
                                 Activo = true
                             };
 
-                            var resp = SaveDocumento(obj2);
+                            var respDocumento = SaveDocumento(detalleDocumento);
 
-                            if (resp.Data != null)
+                            if (respDocumento.Data != null)
                             {
-                                var obj3 = new TblTicketsDocumentos
+                                var documentoTicket = new TblTicketsDocumentos
                                 {
                                     TicketId = solicitud.TickId,
-                                    IdDocumentoInformacion = resp.Data.DocumentoId.Value,
+                                    IdDocumentoInformacion = respDocumento.Data.DocumentoId.Value,
                                     DocumentoNombre = fileNameModified,
                                     IdUserCrea = solicitud.UserCreaId,
                                     FechaCreacion = DateTime.Now,
                                     Activo = true
                                 };
 
-                                var resp2 = SaveDocumentoTicket(obj3);
-                                if (resp2.Data == null)
+                                var respDocumentoTicket = SaveDocumentoTicket(documentoTicket);
+                                if (respDocumentoTicket.Data == null)
                                 {
                                     TraceInfo("App " + "SaveDocumentoTicket" + RalridexMessages.TraceFinEjecucion);
                                     TraceInfo("Falló el almacenado en la BD");
-                                    respuesta.Information = resp2.Information;
+                                    respuesta.Information = respDocumentoTicket.Information;
                                 }
                             }
                             else
                             {
-                                respuesta.Information = resp.Information;
+                                respuesta.Information = respDocumento.Information;
                             }
                         }
                     }
@@ -881,9 +881,9 @@ namespace SyraRia.Applications.Implementation
             {
                 TraceInfo("App ActualizarTicket" + RalridexMessages.TraceInicioEjecucion);
 
-                var obj = _mapper.Map<TblTickets>(ticket);
+                var actuTicket = _mapper.Map<TblTickets>(ticket);
 
-                var solicitud = _parametrosApiServices.Update(obj);
+                var solicitud = _parametrosApiServices.Update(actuTicket);
                 if (solicitud != null)
                 {
                     var userCreaTicket = _usuariosApiServices.GetUsuarios().Where(x => x.UsuId == solicitud.UserCreaId).FirstOrDefault();
@@ -972,7 +972,7 @@ namespace SyraRia.Applications.Implementation
                 //Obtenemos el admin que hizo el movimiento
                 var adminUsuario = _usuariosApiServices.GetUsuarios().Where(x => x.UsuId == ticket.UserCreaId).FirstOrDefault();
 
-                var obj = new TblTicketsDetalle
+                var nuevoDetalle = new TblTicketsDetalle
                 {
                     TicketId = ticket.TicketId,
                     UserCreaRut = adminUsuario.UsuRut,
@@ -982,7 +982,7 @@ namespace SyraRia.Applications.Implementation
                     Activo = true
                 };
 
-                var solicitud = _parametrosApiServices.Add(obj);
+                var solicitud = _parametrosApiServices.Add(nuevoDetalle);
                 if (solicitud != null)
                 {
                     respuesta.Data = solicitud;
@@ -1198,10 +1198,10 @@ namespace SyraRia.Applications.Implementation
                 var listadoInformatica = _parametrosApiServices.GetTicketsPorCategoria(AttributesParametros.DiccionarioCategoriasTickets["Informatica"]);
                 var listadoRedes = _parametrosApiServices.GetTicketsPorCategoria(AttributesParametros.DiccionarioCategoriasTickets["Redes"]);
                 var listadoRRHH = _parametrosApiServices.GetTicketsPorCategoria(AttributesParametros.DiccionarioCategoriasTickets["RRHH"]);
-                var cantGeneral = _parametrosApiServices.GetAllTickets().Count(x => x.UserAsignadoRut != null);
-                var LTAG = _parametrosApiServices.GetAllTickets().Where(x => x.UserAsignadoRut != null);
-                var cantGeneralNoAsig = _parametrosApiServices.GetAllTickets().Count(x => x.UserAsignadoRut == null);
-                var LTNAG = _parametrosApiServices.GetAllTickets().Where(x => x.UserAsignadoRut == null);
+                var cantAsignadosGeneral = _parametrosApiServices.GetAllTickets().Count(x => x.UserAsignadoRut != null);
+                var listadoAsignadosGeneral = _parametrosApiServices.GetAllTickets().Where(x => x.UserAsignadoRut != null);
+                var cantNoAsignadosGeneral = _parametrosApiServices.GetAllTickets().Count(x => x.UserAsignadoRut == null);
+                var listadoNoAsignadosGeneral = _parametrosApiServices.GetAllTickets().Where(x => x.UserAsignadoRut == null);
 
                 var resp = new AnaliticasTicketsGeneralReadDto()
                 {
@@ -1211,16 +1211,16 @@ namespace SyraRia.Applications.Implementation
                     CantidadInformatica = cntInformatica,
                     CantidadRedes = cntRedes,
                     CantidadRecursosHumanos = cntRRHH,
-                    CantidadTicketAsignadosGeneral = cantGeneral,
-                    CantidadTicketNoAsignadosGeneral = cantGeneralNoAsig,
+                    CantidadTicketAsignadosGeneral = cantAsignadosGeneral,
+                    CantidadTicketNoAsignadosGeneral = cantNoAsignadosGeneral,
                     ListadoTicketsAbiertos = listadoAbiertos,
                     ListadoTicketsCerrados = listadoCerrados,
                     ListadoTicketsEnProceso = listadoEnProceso,
                     ListadoTicketsInformatica = listadoInformatica,
                     ListadoTicketsRedes = listadoRedes,
                     ListadoTicketsRecursosHumanos = listadoRRHH,
-                    ListadoTicketsAsignadosGeneral = LTAG,
-                    ListadoTicketsNoAsignadosGeneral = LTNAG
+                    ListadoTicketsAsignadosGeneral = listadoAsignadosGeneral,
+                    ListadoTicketsNoAsignadosGeneral = listadoNoAsignadosGeneral
                 };
                 if (resp != null)
                 {
@@ -1283,14 +1283,14 @@ namespace SyraRia.Applications.Implementation
                 var listadoInformatica = _parametrosApiServices.GetTicketsPorCategoriaAsignadosUsu(rutDecrypt, AttributesParametros.DiccionarioCategoriasTickets["Informatica"]);
                 var listadoRedes = _parametrosApiServices.GetTicketsPorCategoriaAsignadosUsu(rutDecrypt, AttributesParametros.DiccionarioCategoriasTickets["Redes"]);
                 var listadoRRHH = _parametrosApiServices.GetTicketsPorCategoriaAsignadosUsu(rutDecrypt, AttributesParametros.DiccionarioCategoriasTickets["RRHH"]);
-                var cantGeneral = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Count();
-                var LTAG = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt);
-                var cantGeneralNoAsig = _parametrosApiServices.GetAllTickets().Count(x => x.UserAsignadoRut.ToString() == rutDecrypt);
-                var LTNAG = _parametrosApiServices.GetAllTickets().Where(x => x.UserAsignadoRut.ToString() == rutDecrypt);
-                var cantGeneralHecho = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Count(x => x.UserAsignadoRut == null);
-                var LTAHG = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Where(x => x.UserAsignadoRut == null);
-                var cantGeneralHechoAsign = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Count(x => x.UserAsignadoRut != null);
-                var LTAHAG = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Where(x => x.UserAsignadoRut != null);
+                var cantCreadosTrabajador = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Count();
+                var listadoCreadosTrabajador = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt);
+                var cantAsignadosTrabajador = _parametrosApiServices.GetAllTickets().Count(x => x.UserAsignadoRut.ToString() == rutDecrypt);
+                var listadoAsignadosTrabajador = _parametrosApiServices.GetAllTickets().Where(x => x.UserAsignadoRut.ToString() == rutDecrypt);
+                var cantCreadosCliente = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Count(x => x.UserAsignadoRut == null);
+                var listadoCreadosCliente = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Where(x => x.UserAsignadoRut == null);
+                var cantAsignadosCliente = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Count(x => x.UserAsignadoRut != null);
+                var listadoAsignadosCliente = _parametrosApiServices.GetAllTicketsByRutUsu(rutDecrypt).Where(x => x.UserAsignadoRut != null);
 
                 var resp = new AnaliticasTicketsGeneralReadDto()
                 {
@@ -1300,20 +1300,20 @@ namespace SyraRia.Applications.Implementation
                     CantidadInformatica = cntInformatica,
                     CantidadRedes = cntRedes,
                     CantidadRecursosHumanos = cntRRHH,
-                    CantidadTicketCreadoCliente=cantGeneralHecho,
-                    CantidadTicketAsignadosCliente= cantGeneralHechoAsign,
-                    CantidadTicketCreadosTrabajador = cantGeneral,
-                    CantidadTicketAsignadosTrabajador = cantGeneralNoAsig,
+                    CantidadTicketCreadoCliente=cantCreadosCliente,
+                    CantidadTicketAsignadosCliente= cantAsignadosCliente,
+                    CantidadTicketCreadosTrabajador = cantCreadosTrabajador,
+                    CantidadTicketAsignadosTrabajador = cantAsignadosTrabajador,
                     ListadoTicketsAbiertos = listadoAbiertos,
                     ListadoTicketsCerrados = listadoCerrados,
                     ListadoTicketsEnProceso = listadoEnProceso,
                     ListadoTicketsInformatica = listadoInformatica,
                     ListadoTicketsRedes = listadoRedes,
                     ListadoTicketsRecursosHumanos = listadoRRHH,
-                    ListadoTicketsCreadosCliente = LTAHG,
-                    ListadoTicketsAsignadosCliente = LTAHAG,
-                    ListadoTicketsCreadosTrabajador = LTAG,
-                    ListadoTicketsAsignadosTrabajador = LTNAG
+                    ListadoTicketsCreadosCliente = listadoCreadosCliente,
+                    ListadoTicketsAsignadosCliente = listadoAsignadosCliente,
+                    ListadoTicketsCreadosTrabajador = listadoCreadosTrabajador,
+                    ListadoTicketsAsignadosTrabajador = listadoAsignadosTrabajador
                 };
                 if (resp != null)
                 {
@@ -1364,7 +1364,7 @@ namespace SyraRia.Applications.Implementation
             {
                 TraceInfo("App " + MethodBase.GetCurrentMethod().Name + RalridexMessages.TraceInicioEjecucion);
 
-                var obj = new TblTicketsCategorias
+                var nuevaCategoria = new TblTicketsCategorias
                 {
                     CatId = categoria.CatId,
                     CatNombre = categoria.CatNombre,
@@ -1372,7 +1372,7 @@ namespace SyraRia.Applications.Implementation
                     Activo = true
                 };
 
-                var solicitud = _parametrosApiServices.Add(obj);
+                var solicitud = _parametrosApiServices.Add(nuevaCategoria);
                 if (solicitud != null)
                 {
                     respuesta.Data = solicitud;
@@ -1421,7 +1421,7 @@ namespace SyraRia.Applications.Implementation
             {
                 TraceInfo("App " + MethodBase.GetCurrentMethod().Name + RalridexMessages.TraceInicioEjecucion);
 
-                var obj = new TblTicketsCategorias
+                var actuCategoria = new TblTicketsCategorias
                 {
                     Id = categoria.Id,
                     CatId = categoria.CatId,
@@ -1431,7 +1431,7 @@ namespace SyraRia.Applications.Implementation
                     Activo = categoria.Activo
                 };
 
-                var solicitud = _parametrosApiServices.Update(obj);
+                var solicitud = _parametrosApiServices.Update(actuCategoria);
                 if (solicitud != null)
                 {
                     respuesta.Data = solicitud;
@@ -1480,7 +1480,7 @@ namespace SyraRia.Applications.Implementation
             {
                 TraceInfo("App " + MethodBase.GetCurrentMethod().Name + RalridexMessages.TraceInicioEjecucion);
 
-                var obj = new TblEstadosTickets
+                var nuevoEstado = new TblEstadosTickets
                 {
                     EstadoId = estado.EstadoId,
                     EstadoNombre = estado.EstadoNombre,
@@ -1489,7 +1489,7 @@ namespace SyraRia.Applications.Implementation
                     Activo = true
                 };
 
-                var solicitud = _parametrosApiServices.Add(obj);
+                var solicitud = _parametrosApiServices.Add(nuevoEstado);
                 if (solicitud != null)
                 {
                     respuesta.Data = solicitud;
@@ -1538,7 +1538,7 @@ namespace SyraRia.Applications.Implementation
             {
                 TraceInfo("App " + MethodBase.GetCurrentMethod().Name + RalridexMessages.TraceInicioEjecucion);
 
-                var obj = new TblEstadosTickets
+                var actuEstado = new TblEstadosTickets
                 {
                     Id = estado.Id,
                     EstadoId = estado.EstadoId,
@@ -1549,7 +1549,7 @@ namespace SyraRia.Applications.Implementation
                     Activo = estado.Activo
                 };
 
-                var solicitud = _parametrosApiServices.Update(obj);
+                var solicitud = _parametrosApiServices.Update(actuEstado);
                 if (solicitud != null)
                 {
                     respuesta.Data = solicitud;
